@@ -24,7 +24,7 @@ namespace EzConnection
         /// Shared by the load and all five update branches, each of which opens its own connection
         /// from it.
         /// </summary>
-        private string ConnectionString = "Data Source=dbserver.example\\SQLEXPRESS;initial Catalog=EZconnection;User ID=datareader;Password=<db-password>";
+        private string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["EZconnection"].ConnectionString;
         
         public EditSocialNetwork(string Username)
         {

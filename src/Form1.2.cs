@@ -2,9 +2,6 @@
  * Builds the main window's six tabs of controls and connects their clicks, a one-second timer, and
  * load and closing events to handlers.
  */
-using Google.GData.Client;
-using Google.GData.Contacts;
-using Google.GData.Extensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -9,10 +9,6 @@ using Microsoft.Win32;
 using System.Data.SqlClient;
 using System.Data.Sql;
 using System.Media;
-using Google.GData.Client;
-using Google.GData.Extensions;
-using Google.GData.Contacts;
-using Google.Contacts;
 
 
 
@@ -31,8 +27,7 @@ namespace EzConnection
 
         private System.ComponentModel.IContainer components;
         string Version = "1.0";
-        string ConnectionString = "Data Source=db.example\\SQLEXPRESS;initial Catalog=EZconnection" + ";User ID=<user>" +
-                ";Password=<password>";
+        string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["EZconnection"].ConnectionString;
 
         public Form1(string MemberName, string Lookingfor, string AboutMe)
         {
@@ -584,6 +579,20 @@ namespace EzConnection
                  try
                  {
                      SearchUsers(MyspaceFound);
+                 }
+                 catch
+                 {
+                     lblNoresult.Visible = true;
+                     btnAddUser.Enabled = false;
+                     btnmessage.Enabled = false;
+                 }
+             }
+             if (cmbosearch.Text == "Facebook")
+             {
+                 string FaceBookFound = OtherSearch("FaceBook", txtsearch.Text);
+                 try
+                 {
+                     SearchUsers(FaceBookFound);
                  }
                  catch
                  {

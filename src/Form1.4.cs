@@ -61,7 +61,7 @@ namespace EzConnection
         /// closing bracket inside it, so ab]c becomes [ab]]c]. Values in WHERE and VALUES clauses
         /// use @ parameters instead.
         /// </summary>
-        private static string QuoteTableName(string name)
+        internal static string QuoteTableName(string name)
         {
             return new SqlCommandBuilder().QuoteIdentifier(name);
         }

@@ -422,18 +422,6 @@ namespace EzConnection
         }
 
         /// <summary>
-        /// Table names cannot be passed as parameters, so the user name is wrapped as a bracketed
-        /// identifier with any closing bracket doubled; "bob]x" becomes "[bob]]x]".
-        /// </summary>
-        private static string QuoteTableName(string name)
-        {
-            using (SqlCommandBuilder builder = new SqlCommandBuilder())
-            {
-                return builder.QuoteIdentifier(name);
-            }
-        }
-
-        /// <summary>
         /// Each picture box handler from here on forwards its click to the matching button handler,
         /// so the icon and the button run the same code.
         /// </summary>
@@ -546,8 +534,8 @@ namespace EzConnection
         }
 
         /// <summary>
-        /// Emails a fixed invitation to the address typed in txtfriendemail over SMTP on port 587
-        /// with SSL. Going by MailMessage's argument order, Semail is the subject and From is the
+        /// Emails a fixed invitation to the address typed in txtfriendemail over SMTP with SSL, to the
+        /// mail server and port set in App.config. Going by MailMessage's argument order, Semail is the subject and From is the
         /// body. Any failure, including an empty or malformed address, shows the same error box and
         /// keeps the typed address.
         /// </summary>
@@ -559,7 +547,7 @@ namespace EzConnection
             From = "Come join the new free dating application EZconnection presented by www.appsite.example, Its totally free and easy to use. Stop by and download EZconnection and find true love today. Dont pay hundreds of dollars a year on dating websites when you can join and find that special someone for free today. Also win a chance to win up to $2,000 by being the 100th memember to sign up or Tell others about EZconnection. Go to http://appsite.example and download EZconnection to get started. Thank you"; try
             {
                 MailMessage Ez;
-                SmtpClient send = new SmtpClient("smtp.gmail.com", 587);
+                SmtpClient send = new SmtpClient();
                 Ez = new MailMessage("invites@mail.example", txtfriendemail.Text, Semail, From);
                 send.EnableSsl = true;
                 send.Credentials = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");

@@ -137,7 +137,7 @@ namespace EzConnection
 
        
 
-        private string ConnectionString = "Data Source=db.example\\SQLEXPRESS;initial Catalog=EZconnection;User ID=datawriter;Password=YOUR_DB_PASSWORD";
+        private string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["EZconnection"].ConnectionString;
 
         public Registration(string email, string username, string password, string state, string city, string zip, string phone, string sex, string sexualpref, string kids, string smoke, string drink, string about, string lookingfor, string yahooname, string aimname, string gtalk, string facebook, string myspace, DateTime birthdate)
         {

@@ -1,0 +1,86 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Xunit;
+
+namespace EzConnection.Tests
+{
+    // The installed programs, started as run.sh starts them.
+    [Collection("EZconnection")]
+    public class ProgramTests
+    {
+        const string Install = "/Program Files/EZconnection";
+
+        static Process Start(string program)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", program) { UseShellExecute = false, WorkingDirectory = Install };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            return Process.Start(start);
+        }
+
+        static bool LoginWindowOpens()
+        {
+            for (int i = 0; i < 300; i++)
+            {
+                ProcessStartInfo list = new ProcessStartInfo("xwininfo", "-root -tree") { UseShellExecute = false, RedirectStandardOutput = true };
+                using (Process windows = Process.Start(list))
+                {
+                    if (windows.StandardOutput.ReadToEnd().Contains("\"EZconnection Login\"")) return true;
+                }
+                Thread.Sleep(100);
+            }
+            return false;
+        }
+
+        static int[] MainPrograms()
+        {
+            return Directory.GetDirectories("/proc").Select(Path.GetFileName).Where(name => name.All(char.IsDigit))
+                .Where(pid => { try { return File.ReadAllText("/proc/" + pid + "/cmdline").Contains("EZconnection\\EZconnection.exe"); } catch (IOException) { return false; } })
+                .Select(int.Parse).ToArray();
+        }
+
+        [Fact]
+        public void TheInstalledProgramOpensItsLoginWindow()
+        {
+            using (Process program = Start("EZconnection.exe"))
+            {
+                try
+                {
+                    Assert.True(LoginWindowOpens());
+                }
+                finally
+                {
+                    program.Kill();
+                    program.WaitForExit();
+                }
+            }
+        }
+
+        [Fact]
+        public void TheLauncherStartsTheInstalledProgramAndCloses()
+        {
+            int[] before = MainPrograms();
+            using (Process launcher = Start("Files/EZconnection.exe"))
+            {
+                Assert.True(launcher.WaitForExit(60000));
+            }
+            int[] started = MainPrograms().Except(before).ToArray();
+            try
+            {
+                Assert.Single(started);
+                Assert.True(LoginWindowOpens());
+            }
+            finally
+            {
+                foreach (int pid in started)
+                {
+                    Process program = Process.GetProcessById(pid);
+                    program.Kill();
+                    program.WaitForExit();
+                }
+            }
+        }
+    }
+}
