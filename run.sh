@@ -35,11 +35,12 @@ listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
 # make_certificate DIR: a certificate for "localhost" that Mono trusts, for the SMTP stand-in. Its
 # own organization name keeps it apart from the other ones in Mono's trust store.
 make_certificate() {
-  [ -f "$1/cert.pfx" ] && return
-  openssl req -x509 -newkey rsa:2048 -nodes -keyout "$1/key.pem" -out "$1/cert.pem" -days 3650 \
-    -subj "/O=EZconnection $(date +%s%N)/CN=localhost" -addext subjectAltName=DNS:localhost 2>/dev/null
-  openssl pkcs12 -export -in "$1/cert.pem" -inkey "$1/key.pem" -out "$1/cert.pfx" -passout pass:ezconnection \
-    -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1
+  if [ ! -f "$1/cert.pfx" ]; then
+    openssl req -x509 -newkey rsa:2048 -nodes -keyout "$1/key.pem" -out "$1/cert.pem" -days 3650 \
+      -subj "/O=EZconnection $(date +%s%N)/CN=localhost" -addext subjectAltName=DNS:localhost 2>/dev/null
+    openssl pkcs12 -export -in "$1/cert.pem" -inkey "$1/key.pem" -out "$1/cert.pfx" -passout pass:ezconnection \
+      -keypbe PBE-SHA1-3DES -certpbe PBE-SHA1-3DES -macalg sha1
+  fi
   cert-sync --user "$1/cert.pem" > /dev/null
 }
 
