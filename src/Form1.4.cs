@@ -212,11 +212,11 @@ namespace EzConnection
                     label41.Visible = true;
                     label40.Visible = true;
                     label60.Visible = true;
-                    // Shows the first message, then bumps intSubject and Messenger by one each for
-                    // the message now on screen.
+                    // Shows the first message, then bumps intSubject by one and points Messenger at
+                    // the message after it, whatever a refresh left.
                     GetAllMessages(InfoMessages[0]);
                     intSubject += 1;
-                    Messenger += 1;
+                    Messenger = 1;
                 }
             }
             catch (Exception ex)
