@@ -534,10 +534,10 @@ namespace EzConnection
         }
 
         /// <summary>
-        /// Emails a fixed invitation to the address typed in txtfriendemail over SMTP with SSL, to the
-        /// mail server and port set in App.config. Going by MailMessage's argument order, Semail is the subject and From is the
-        /// body. Any failure, including an empty or malformed address, shows the same error box and
-        /// keeps the typed address.
+        /// Emails a fixed invitation to the address typed in txtfriendemail over SMTP with SSL,
+        /// through the mail server and port set in App.config. Going by MailMessage's argument
+        /// order, Semail is the subject and From is the body. Any failure, including an empty or
+        /// malformed address, shows the same error box and keeps the typed address.
         /// </summary>
         private void picsendInvite_Click(object sender, EventArgs e)
         {
