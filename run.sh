@@ -28,6 +28,10 @@ install_program() {
     mkdir -p "$folders" "$HOME/Desktop"
     printf '<values>\n<value name="Desktop" type="string">%s</value>\n</values>\n' "$HOME/Desktop" > "$folders/values.xml"
   fi
+  # The desktop copy of the launcher starts the program from there, so C: must lead to / there too.
+  local desktop
+  desktop=$(sed -n 's:.*name="Desktop" type="string">\(.*\)</value>.*:\1:p' "$folders/values.xml")
+  ln -sfn / "$desktop/C:"
 }
 
 listening() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }

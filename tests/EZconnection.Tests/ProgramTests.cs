@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Microsoft.Win32;
 using Xunit;
 
 namespace EzConnection.Tests
@@ -12,10 +13,16 @@ namespace EzConnection.Tests
     public class ProgramTests
     {
         const string Install = "/Program Files/EZconnection";
+        readonly StandIns Program;
 
-        static Process Start(string program)
+        public ProgramTests(StandIns program)
         {
-            ProcessStartInfo start = new ProcessStartInfo("mono", program) { UseShellExecute = false, WorkingDirectory = Install };
+            Program = program;
+        }
+
+        static Process Start(string program, string folder = Install)
+        {
+            ProcessStartInfo start = new ProcessStartInfo("mono", program) { UseShellExecute = false, WorkingDirectory = folder };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             return Process.Start(start);
         }
@@ -61,8 +68,17 @@ namespace EzConnection.Tests
         [Fact]
         public void TheLauncherStartsTheInstalledProgramAndCloses()
         {
+            // The copy that Form1_Load places on the desktop, started from there as the README says.
+            string desktop = null;
+            Program.Ui(() =>
+            {
+                desktop = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders").GetValue("Desktop").ToString();
+                File.Delete(Path.Combine(desktop, "EZconnection.exe"));
+                Member.SignUp("Wes");
+                Member.LogIn("Wes");
+            });
             int[] before = MainPrograms();
-            using (Process launcher = Start("Files/EZconnection.exe"))
+            using (Process launcher = Start("EZconnection.exe", desktop))
             {
                 Assert.True(launcher.WaitForExit(60000));
             }
