@@ -24,6 +24,7 @@ namespace EzConnection.Tests
         {
             ProcessStartInfo start = new ProcessStartInfo("mono", program) { UseShellExecute = false, WorkingDirectory = folder };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            if (folder != Install) start.EnvironmentVariables["MONO_PATH"] = Install;
             return Process.Start(start);
         }
 
