@@ -50,12 +50,12 @@ namespace EzConnection
         private void btnUpdate_Click(object sender, EventArgs e)
         {
 
-            // The single & evaluates all five comparisons. When all five boxes are empty Close is
-            // called, but the handler does not return, so the checks below still run in the same
-            // call.
+            // The single & evaluates all five comparisons. When all five boxes are empty the form
+            // closes and nothing is written.
             if (txtAim.Text == "" & txtfacebook.Text == "" & txtgoogle.Text == "" & txtmyspace.Text == "" & txtyahoo.Text == "")
             {
                 this.Close();
+                return;
             }
 
             // Scans all five boxes, disabled ones included, so an apostrophe loaded into any box
@@ -341,8 +341,7 @@ namespace EzConnection
 
             try
             {
-                // Only Open is guarded. A failed open shows a message and returns, leaving all
-                // boxes empty.
+                // A failed open shows a message and returns, leaving all boxes empty.
                 conn.Open();
             }
             catch
@@ -351,30 +350,42 @@ namespace EzConnection
                 return;
             }
 
-            System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, conn);
-            cmd.Parameters.AddWithValue("@username", (object)username ?? DBNull.Value);
-
-            System.Data.SqlClient.SqlDataReader rdr = cmd.ExecuteReader();
-
-
-            // Each row overwrites all five boxes, so when several rows match, the last one read
-            // wins. When no row matches, the boxes stay empty.
-            while (rdr.Read())
+            try
             {
+                System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(query, conn);
+                cmd.Parameters.AddWithValue("@username", (object)username ?? DBNull.Value);
 
-                // A NULL column arrives as DBNull, whose ToString is an empty string. Trim removes
-                // leading and trailing whitespace before display.
-                txtAim.Text = rdr["AimName"].ToString().Trim();
-                txtfacebook.Text = rdr["Facebook"].ToString().Trim();
-                txtgoogle.Text = rdr["GTalkName"].ToString().Trim();
-                txtmyspace.Text = rdr["Myspace"].ToString().Trim();
-                txtyahoo.Text = rdr["YahooName"].ToString().Trim();
+                System.Data.SqlClient.SqlDataReader rdr = cmd.ExecuteReader();
 
 
+                // Each row overwrites all five boxes, so when several rows match, the last one read
+                // wins. When no row matches, the boxes stay empty.
+                while (rdr.Read())
+                {
+
+                    // A NULL column arrives as DBNull, whose ToString is an empty string. Trim removes
+                    // leading and trailing whitespace before display.
+                    txtAim.Text = rdr["AimName"].ToString().Trim();
+                    txtfacebook.Text = rdr["Facebook"].ToString().Trim();
+                    txtgoogle.Text = rdr["GTalkName"].ToString().Trim();
+                    txtmyspace.Text = rdr["Myspace"].ToString().Trim();
+                    txtyahoo.Text = rdr["YahooName"].ToString().Trim();
+
+
+                }
+                rdr.Close();
             }
-            // Closed by hand because neither the reader nor the connection sits in a using block.
-            rdr.Close();
-            conn.Close();
+            catch (Exception ex)
+            {
+                // A failed select, such as a missing table, shows the exception and leaves the
+                // boxes as they are.
+                MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                // Closed by hand because the connection does not sit in a using block.
+                conn.Close();
+            }
         }
     }
 }

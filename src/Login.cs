@@ -36,13 +36,15 @@ namespace EzConnection
             {
                 SqlConnection Connect = new SqlConnection(ConnectionString);
                 Connect.Open();
-                SqlCommand Check = new SqlCommand("SELECT Username FROM MainUserData Where Username=@Username and Password=@Password", Connect);
+                SqlCommand Check = new SqlCommand("SELECT Username,Password FROM MainUserData Where Username=@Username", Connect);
                 Check.Parameters.AddWithValue("@Username", txtUsername.Text);
-                Check.Parameters.AddWithValue("@Password", txtPassword.Text);
                 SqlDataReader Read = Check.ExecuteReader();
                 while (Read.Read())
                 {
-                    Username = Read["Username"].ToString().Trim();
+                    // The kept password is a salted hash (see Registration.HashPassword)
+                    string Kept = Read["Password"].ToString().Trim();
+                    if (Kept.Contains(":") && Registration.HashPassword(txtPassword.Text, Kept) == Kept)
+                        Username = Read["Username"].ToString().Trim();
                 }
                 Read.Close();
                 Connect.Close();

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.ComponentModel.Design;
 using System.IO;
+using System.Security.Cryptography;
 
 namespace EzConnection
 {
@@ -173,11 +174,23 @@ namespace EzConnection
             return "[" + (name ?? string.Empty).Replace("]", "]]") + "]";
         }
 
+        // What is kept in place of a password: a random salt and the PBKDF2 (SHA-256) hash of the
+        // password with it, as "salt:hash" in Base64. Given a kept value, the password is hashed with
+        // that value's salt, so the result equals the kept value only for the same password.
+        internal static string HashPassword(string password, string kept = null)
+        {
+            byte[] salt = new byte[16];
+            if (kept == null) new RNGCryptoServiceProvider().GetBytes(salt);
+            else salt = Convert.FromBase64String(kept.Split(':')[0]);
+            using (Rfc2898DeriveBytes hash = new Rfc2898DeriveBytes(password ?? string.Empty, salt, 10000, HashAlgorithmName.SHA256))
+                return Convert.ToBase64String(salt) + ":" + Convert.ToBase64String(hash.GetBytes(32));
+        }
+
         private void AddProfileParameters(SqlCommand command)
         {
             command.Parameters.AddWithValue("@Email", SqlText(EmailAddress));
             command.Parameters.AddWithValue("@Username", SqlText(UserName));
-            command.Parameters.AddWithValue("@Password", SqlText(Password));
+            command.Parameters.AddWithValue("@Password", HashPassword(Password));
             command.Parameters.AddWithValue("@State", SqlText(State));
             command.Parameters.AddWithValue("@Birthdate", Birthdate);
             command.Parameters.AddWithValue("@Age", age);
@@ -227,6 +240,8 @@ namespace EzConnection
 
             while (checkUsernameDR.Read())
                 findUsername = true;
+            checkUsernameDR.Close();
+            sqlConnect.Close();
 
             if (findUsername)
             {
@@ -256,6 +271,8 @@ namespace EzConnection
 
             while (checkEmailDR.Read())
                 findEmail = true;
+            checkEmailDR.Close();
+            emailSQLconnect.Close();
 
             if (findEmail)
             {
@@ -264,8 +281,6 @@ namespace EzConnection
                 return nError;
             }
             /////////////end checking email/////////////////////
-            checkEmailDR.Close();
-            emailSQLconnect.Close();
 
             /////////////////////add to main/////////////////////
             SqlConnection insertMainDataConnect = new SqlConnection(ConnectionString);
@@ -283,7 +298,7 @@ namespace EzConnection
             //////////////////create Table Based on username///////////////
             insertMainDataConnect.Open();
 
-            string createTableCommand = "Create Table " + QuoteTableName(UserName) + "(Email nchar(35),Username nchar(20),Password nchar(20),State nchar(20),Birthdate datetime,Age numeric(18,0),City nchar(40),Zip nchar(10),Phone nchar(15),Sex nchar(10),SexualPreference nchar(10),Kids nchar(5),Smoke nchar(5),Drink nchar(5),AboutYou varchar(MAX),LookingFor varchar(MAX),YahooName nchar(50),GTalkName nchar(50),AimName nchar(50),FaceBook varchar(MAX),MySpace nchar(70),FriendList nchar(20),BlockedList nchar(50),Online bit,ShowPhone bit,Subject varchar(MAX),Inbox varchar(MAX),Reply nchar(20),Rating int,MainPicture image,Picture2 image,Picture3 image,Picture4 image)";
+            string createTableCommand = "Create Table " + QuoteTableName(UserName) + "(Email nchar(35),Username nchar(20),Password nchar(70),State nchar(20),Birthdate datetime,Age numeric(18,0),City nchar(40),Zip nchar(10),Phone nchar(15),Sex nchar(10),SexualPreference nchar(10),Kids nchar(5),Smoke nchar(5),Drink nchar(5),AboutYou varchar(MAX),LookingFor varchar(MAX),YahooName nchar(50),GTalkName nchar(50),AimName nchar(50),FaceBook varchar(MAX),MySpace nchar(70),FriendList nchar(20),BlockedList nchar(50),Online bit,ShowPhone bit,Subject varchar(MAX),Inbox varchar(MAX),Reply nchar(20),Rating int,MainPicture image,Picture2 image,Picture3 image,Picture4 image)";
 
             SqlCommand createTableCommand2 = new SqlCommand(createTableCommand, insertMainDataConnect);
             createTableCommand2.ExecuteNonQuery();
@@ -331,6 +346,12 @@ namespace EzConnection
             {
 
                 MessageBox.Show(ex.ToString());
+                // Take back the main row and the table, so that the username can register again
+                insertMainDataConnect.Close();
+                insertMainDataConnect.Open();
+                SqlCommand undoCmd = new SqlCommand("DELETE FROM MainUserData WHERE Username=@Username; DROP TABLE " + QuoteTableName(UserName), insertMainDataConnect);
+                undoCmd.Parameters.AddWithValue("@Username", SqlText(UserName));
+                undoCmd.ExecuteNonQuery();
                 nError = true;
                 return nError;
             }

@@ -1,7 +1,7 @@
 /*
  * Starts the installed main program from its fixed install path as soon as this window loads, then
  * closes itself. If starting it throws, the window shows where the program should be, opens that
- * folder, and still closes.
+ * folder when it can, and still closes.
  */
 using System;
 using System.Windows.Forms;
@@ -29,7 +29,13 @@ namespace EzConnection
             {
 
                 MessageBox.Show(this, "We could not start up program. Please go to C:\\Program Files\\EZconnection\\EZconnection.exe to start", "EZconnection", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
-                System.Diagnostics.Process.Start("C:\\Program Files\\EZconnection");
+                try
+                {
+                    System.Diagnostics.Process.Start("C:\\Program Files\\EZconnection");
+                }
+                catch
+                {
+                }
                 this.Close();
             }
         }

@@ -26,6 +26,27 @@ namespace EzConnection.Tests
                 byte[] picture = File.ReadAllBytes(Path.Combine(StandIns.Root, "src", "Files", "Add-icon.jpg"));
                 Assert.Equal(picture, Member.Query("SELECT Picture4 FROM [Ann] WHERE Username=@p0", "Ann"));
                 Assert.Equal("Admin", Member.Query("SELECT FriendList FROM [Ann]"));
+                Assert.NotEqual("secret", Member.Query("SELECT Password FROM MainUserData WHERE Username=@p0", "Ann").ToString().Trim());
+                Assert.NotEqual("secret", Member.Query("SELECT Password FROM [Ann] WHERE Username=@p0", "Ann").ToString().Trim());
+            });
+        }
+
+        [Fact]
+        public void SignUpWithoutThePictureFileLeavesTheUsernameFree()
+        {
+            string picture = "/Program Files/EZconnection/Files/Add-icon.jpg";
+            Program.Ui(() =>
+            {
+                File.Move(picture, picture + ".hold");
+                try
+                {
+                    Assert.DoesNotContain("Thank You For Registering. Log in and start meeting new people!", Member.SignUp("Ike"));
+                }
+                finally
+                {
+                    File.Move(picture + ".hold", picture);
+                }
+                Assert.Contains("Thank You For Registering. Log in and start meeting new people!", Member.SignUp("Ike"));
             });
         }
 

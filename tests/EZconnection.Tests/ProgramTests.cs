@@ -20,9 +20,9 @@ namespace EzConnection.Tests
             Program = program;
         }
 
-        static Process Start(string program, string folder = Install)
+        static Process Start(string program, string folder = Install, bool output = false)
         {
-            ProcessStartInfo start = new ProcessStartInfo("mono", program) { UseShellExecute = false, WorkingDirectory = folder };
+            ProcessStartInfo start = new ProcessStartInfo("mono", program) { UseShellExecute = false, WorkingDirectory = folder, RedirectStandardOutput = output };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             if (folder != Install) start.EnvironmentVariables["MONO_PATH"] = Install;
             return Process.Start(start);
@@ -63,6 +63,26 @@ namespace EzConnection.Tests
                     program.Kill();
                     program.WaitForExit();
                 }
+            }
+        }
+
+        [Fact]
+        public void TheLauncherClosesWhenTheProgramIsNotInstalled()
+        {
+            File.Move(Install + "/EZconnection.exe", Install + "/EZconnection.hold");
+            try
+            {
+                using (Process launcher = Start("Files/EZconnection.exe", output: true))
+                {
+                    // Its message box says where the program should be: OK is clicked as a member does
+                    Process.Start("xdotool", "search --sync --name ^OK$ mousemove --window %1 10 10 click 1").WaitForExit();
+                    Assert.True(launcher.WaitForExit(60000));
+                    Assert.DoesNotContain("Exception", launcher.StandardOutput.ReadToEnd());
+                }
+            }
+            finally
+            {
+                File.Move(Install + "/EZconnection.hold", Install + "/EZconnection.exe");
             }
         }
 
