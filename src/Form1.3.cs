@@ -74,7 +74,7 @@ namespace EzConnection
                         Connect2.Close();
 
                             FormCollection fc = Application.OpenForms;
-                            for (int i = 0; i < fc.Count; i++)
+                            for (int i = fc.Count - 1; i >= 0; i--)
                                 fc[i].Close();
                 }
                 catch (Exception ex)
@@ -117,6 +117,7 @@ namespace EzConnection
                     {
                         System.Diagnostics.Process.Start("www.appsite.example");
                         this.Close(); //Close the program
+                        return;
                     }
                 }
                 // Get Desktop Path
@@ -216,9 +217,9 @@ namespace EzConnection
         public void GetPictures()
         {
             SqlConnection Connect = new SqlConnection(ConnectionString);
+            SqlConnection Connect2 = new SqlConnection(ConnectionString);
            try
             {
-                SqlConnection Connect2 = new SqlConnection(ConnectionString);
                 Connect2.Open();
                 SqlCommand querySaveStaff = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(MainUsername) + " WHERE Username = @Username", Connect2);
                 querySaveStaff.Parameters.AddWithValue("@Username", MainUsername);
@@ -233,26 +234,28 @@ namespace EzConnection
                     byte[] MyDataPicture3 = new byte[0];
                     byte[] MyDataPicture4 = new byte[0];
 
-                    MyDataPicture1 = (byte[])ds.Tables[MainUsername].Rows[len - 1]["MainPicture"];
-                    MyDataPicture2 = (byte[])ds.Tables[MainUsername].Rows[len - 1]["Picture2"];
-                    MyDataPicture3 = (byte[])ds.Tables[MainUsername].Rows[len - 1]["Picture3"];
-                    MyDataPicture4 = (byte[])ds.Tables[MainUsername].Rows[len - 1]["Picture4"];
+                    // A picture that is not stored stays empty, and its box keeps its image
+                    MyDataPicture1 = ds.Tables[MainUsername].Rows[len - 1]["MainPicture"] as byte[] ?? MyDataPicture1;
+                    MyDataPicture2 = ds.Tables[MainUsername].Rows[len - 1]["Picture2"] as byte[] ?? MyDataPicture2;
+                    MyDataPicture3 = ds.Tables[MainUsername].Rows[len - 1]["Picture3"] as byte[] ?? MyDataPicture3;
+                    MyDataPicture4 = ds.Tables[MainUsername].Rows[len - 1]["Picture4"] as byte[] ?? MyDataPicture4;
 
                     MemoryStream Pic1 = new MemoryStream(MyDataPicture1);
                     MemoryStream Pic2 = new MemoryStream(MyDataPicture2);
                     MemoryStream Pic3 = new MemoryStream(MyDataPicture3);
                     MemoryStream Pic4 = new MemoryStream(MyDataPicture4);
 
-                    pictureBox1.Image = Image.FromStream(Pic1);
-                    pictureBox2.Image = Image.FromStream(Pic2);
-                    pictureBox3.Image = Image.FromStream(Pic3);
-                    Picture4.Image = Image.FromStream(Pic4);
+                    if (MyDataPicture1.Length > 0) pictureBox1.Image = Image.FromStream(Pic1);
+                    if (MyDataPicture2.Length > 0) pictureBox2.Image = Image.FromStream(Pic2);
+                    if (MyDataPicture3.Length > 0) pictureBox3.Image = Image.FromStream(Pic3);
+                    if (MyDataPicture4.Length > 0) Picture4.Image = Image.FromStream(Pic4);
                 }
                 Connect2.Close();
                  
             }
             catch (Exception Ex)
             {
+                Connect2.Close();
                 MessageBox.Show(Ex.Message);
             }
         }
@@ -296,6 +299,7 @@ namespace EzConnection
                 Change.Parameters.AddWithValue("@AboutYou", txtMyAboutme.Text);
                 Change.Parameters.AddWithValue("@Username", MainUsername);
                 Change.ExecuteNonQuery();
+                Connect.Close();
 
                 txtMyAboutme.ReadOnly = true;
                 btnSaveAboutu.Enabled = false;
@@ -319,6 +323,7 @@ namespace EzConnection
                 Change.Parameters.AddWithValue("@LookingFor", txtMyLookinfor.Text);
                 Change.Parameters.AddWithValue("@Username", MainUsername);
                 Change.ExecuteNonQuery();
+                Connect.Close();
 
                 txtMyLookinfor.ReadOnly = true;
                 btnsavelookinfor.Enabled = false;
@@ -348,9 +353,9 @@ namespace EzConnection
             {
                 pictureBox1.ImageLocation = buploadpic.FileName;
                 string cseHostedFilename = buploadpic.FileName;
+                SqlConnection con = new SqlConnection(ConnectionString);
                 try
                 {
-                    SqlConnection con = new SqlConnection(ConnectionString);
                     string strQuery = "UPDATE " + TableName(MainUsername) + " SET MainPicture = @MainPicture WHERE Username=(@Username)";
 
 
@@ -373,6 +378,7 @@ namespace EzConnection
 
                 catch (Exception ex)
                 {
+                    con.Close();
                     MessageBox.Show(ex.ToString());
                 }
             }
@@ -395,9 +401,9 @@ namespace EzConnection
             {
                 pictureBox2.ImageLocation = buploadpic.FileName;
                 string cseHostedFilename = buploadpic.FileName;
+                SqlConnection con = new SqlConnection(ConnectionString);
                 try
                 {
-                    SqlConnection con = new SqlConnection(ConnectionString);
                     string strQuery = "UPDATE " + TableName(MainUsername) + " SET Picture2 = @Picture2 WHERE Username=(@Username)";
 
                     string filePath = cseHostedFilename;
@@ -419,6 +425,7 @@ namespace EzConnection
 
                 catch (Exception ex)
                 {
+                    con.Close();
                     MessageBox.Show(ex.ToString());
                 }
             }
@@ -441,9 +448,9 @@ namespace EzConnection
             {
                 pictureBox3.ImageLocation = buploadpic.FileName;
                 string cseHostedFilename = buploadpic.FileName;
+                SqlConnection con = new SqlConnection(ConnectionString);
                 try
                 {
-                    SqlConnection con = new SqlConnection(ConnectionString);
                     string strQuery = "UPDATE " + TableName(MainUsername) + " SET Picture3 = @Picture3 WHERE Username=(@Username)";
 
                     string filePath = cseHostedFilename;
@@ -465,6 +472,7 @@ namespace EzConnection
 
                 catch (Exception ex)
                 {
+                    con.Close();
                     MessageBox.Show(ex.ToString());
                 }
             }
@@ -487,9 +495,9 @@ namespace EzConnection
             {
                 Picture4.ImageLocation = buploadpic.FileName;
                 string cseHostedFilename = buploadpic.FileName;
+                SqlConnection con = new SqlConnection(ConnectionString);
                 try
                 {
-                    SqlConnection con = new SqlConnection(ConnectionString);
                     string strQuery = "UPDATE " + TableName(MainUsername) + " SET Picture4 = @Picture4 WHERE Username=(@Username)";
 
                     string filePath = cseHostedFilename;
@@ -511,6 +519,7 @@ namespace EzConnection
 
                 catch (Exception ex)
                 {
+                    con.Close();
                     MessageBox.Show(ex.ToString());
                 }
             }
@@ -649,9 +658,9 @@ namespace EzConnection
          {
              // Go into the database and get users pictures
              SqlConnection Connect = new SqlConnection(ConnectionString);
+             SqlConnection Connect2 = new SqlConnection(ConnectionString);
              try
              {
-                 SqlConnection Connect2 = new SqlConnection(ConnectionString);
                  Connect2.Open();
                  SqlCommand querySaveStaff = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(Username) + " WHERE Username = @Username", Connect2);
                  querySaveStaff.Parameters.AddWithValue("@Username", Username);
@@ -659,7 +668,7 @@ namespace EzConnection
                  DataSet ds = new DataSet();
                  sda.Fill(ds, Username);
                  int len = ds.Tables[Username].Rows.Count;
-                 if (len > 0)
+                 if (len > 0 && !ds.Tables[Username].Rows[len - 1].IsNull("MainPicture"))
                  {
                      byte[] MyDataPicture1 = new byte[0];
                      MyDataPicture1 = (byte[])ds.Tables[Username].Rows[len - 1]["MainPicture"];
@@ -671,6 +680,7 @@ namespace EzConnection
              }
              catch (Exception MyException)
              {
+                 Connect2.Close();
                  MessageBox.Show(MyException.Message);
              }
          }
@@ -679,9 +689,9 @@ namespace EzConnection
          {
              // Go into the database and get users pictures
              SqlConnection Connect = new SqlConnection(ConnectionString);
+             SqlConnection Connect2 = new SqlConnection(ConnectionString);
              try
              {
-                 SqlConnection Connect2 = new SqlConnection(ConnectionString);
                  Connect2.Open();
                  SqlCommand querySaveStaff = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(Username) + " WHERE Username = @Username", Connect2);
                  querySaveStaff.Parameters.AddWithValue("@Username", Username);
@@ -689,7 +699,7 @@ namespace EzConnection
                  DataSet ds = new DataSet();
                  sda.Fill(ds, Username);
                  int len = ds.Tables[Username].Rows.Count;
-                 if (len > 0)
+                 if (len > 0 && !ds.Tables[Username].Rows[len - 1].IsNull("MainPicture"))
                  {
                      byte[] MyDataPicture1 = new byte[0];
                      MyDataPicture1 = (byte[])ds.Tables[Username].Rows[len - 1]["MainPicture"];
@@ -701,6 +711,7 @@ namespace EzConnection
              }
              catch (Exception MyException)
              {
+                 Connect2.Close();
                  MessageBox.Show(MyException.Message);
              }
          }

@@ -260,13 +260,15 @@ namespace EzConnection
             }
             myReader1.Close();
             myConnection.Close();
-            // Picture failures are caught and shown in a message box without touching the text
-            // already displayed. Examples are the sender's table not existing, or MainPicture
-            // being NULL so the byte[] cast throws.
+            // The previous sender's picture is cleared first, and a message with no sender shows
+            // none. Picture failures are caught and shown in a message box without touching the
+            // text already displayed, for example when the sender's table does not exist.
+            pictureMessage.Image = null;
+            if (lblmessagefrom.Text == "") return;
+            SqlConnection myConnection1 = new SqlConnection(ConnectionString);
             try
             {
                 string nickname = lblmessagefrom.Text;
-                SqlConnection myConnection1 = new SqlConnection(ConnectionString);
                 myConnection1.Open();
                 // The sender's name from the Reply column is used both as the table name and as
                 // the @Username filter.
@@ -279,11 +281,11 @@ namespace EzConnection
                 // back through Tables[nickname].
                 myAdapter.Fill(myDataSet, nickname);
                 int intCntr = myDataSet.Tables[nickname].Rows.Count;
-                if (intCntr > 0)
+                if (intCntr > 0 && !myDataSet.Tables[nickname].Rows[intCntr - 1].IsNull("MainPicture"))
                 {
                     byte[] MyData = new byte[0];
-                    // The last row of the result supplies the picture. With no row, pictureMessage
-                    // keeps whatever image it showed before.
+                    // The last row of the result supplies the picture. With no row or no picture,
+                    // pictureMessage stays empty.
                     MyData = (byte[])myDataSet.Tables[nickname].Rows[intCntr - 1]["MainPicture"];
                     // The stream is not disposed because Image.FromStream needs its stream to stay
                     // open for as long as the image is used.
@@ -295,6 +297,7 @@ namespace EzConnection
             }
             catch (Exception exc)
             {
+                myConnection1.Close();
                 MessageBox.Show(exc.Message);
             }
         }
@@ -499,10 +502,11 @@ namespace EzConnection
             myReader1.Close();
             myConnection.Close();
             // Picture loading has its own try block, so a table or picture error shows a message
-            // box while the text fields stay filled.
+            // box while the text fields stay filled. The previous member's picture is cleared first.
+            picturebrowser.Image = null;
+            SqlConnection myConnection1 = new SqlConnection(ConnectionString);
             try
             {
-                SqlConnection myConnection1 = new SqlConnection(ConnectionString);
                 myConnection1.Open();
                 SqlCommand myCommand = new SqlCommand("SELECT MainPicture FROM " + QuoteTableName(username) + " WHERE Username = @Username", myConnection1);
                 myCommand.Parameters.AddWithValue("@Username", username);
@@ -511,8 +515,8 @@ namespace EzConnection
                 DataSet myDataSet = new DataSet();
                 myAdapter.Fill(myDataSet, username);
                 int intCntr = myDataSet.Tables[username].Rows.Count;
-                // With no row, picturebrowser keeps the previous member's picture.
-                if (intCntr > 0)
+                // With no row or no picture, picturebrowser stays empty.
+                if (intCntr > 0 && !myDataSet.Tables[username].Rows[intCntr - 1].IsNull("MainPicture"))
                 {
                     byte[] MyData = new byte[0];
                     MyData = (byte[])myDataSet.Tables[username].Rows[intCntr - 1]["MainPicture"];
@@ -524,6 +528,7 @@ namespace EzConnection
             }
             catch (Exception exc)
             {
+                myConnection1.Close();
                 MessageBox.Show(exc.Message);
             }
         }

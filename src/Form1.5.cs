@@ -72,10 +72,13 @@ namespace EzConnection
                 }
                 catch (Exception ex)
                 {
+                    sqlActiveConnection.Close();
 
-                    // The full exception text is shown, and the tick still goes on to the chat
-                    // step below.
+                    // The full exception text is shown, with the timer stopped so that no other
+                    // tick opens a box meanwhile, and the tick still goes on to the chat step below.
+                    timer1.Stop();
                     MessageBox.Show(ex.ToString());
+                    timer1.Start();
 
                 }
 
@@ -120,16 +123,20 @@ namespace EzConnection
                         // skipped when it equals the last line shown, so each line appears once
                         // however many ticks see it. For example, with MainUsername "ann", last
                         // line "ann:hi" and Chat "bob:yo", the line "bob:yo" is added; the next
-                        // tick finds it equal to the last line and stops. A null CurrentChat makes
-                        // StartsWith throw, and the catch reports it.
-                        if (CurrentChat.StartsWith(MainUsername) | CurrentChat == RealChat) return;
+                        // tick finds it equal to the last line and stops. An empty Chat, as in a new
+                        // room, adds nothing. A null CurrentChat makes StartsWith throw, and the
+                        // catch reports it.
+                        if (CurrentChat == "" | CurrentChat.StartsWith(MainUsername) | CurrentChat == RealChat) return;
 
 
                         LstChat.Items.Add(CurrentChat);
                     }
                     catch (Exception grabdataex)
                     {
+                        GrabData.Close();
+                        timer1.Stop();
                         ErrorMessage(grabdataex.ToString());
+                        timer1.Start();
 
                     }
 
@@ -153,9 +160,9 @@ namespace EzConnection
             else
             {
                 
+                SqlConnection Con = new SqlConnection(ConnectionString);
                 try
                 {
-                    SqlConnection Con = new SqlConnection(ConnectionString);
                     Con.Open();
 
                     string AddRoomSQL;
@@ -168,6 +175,7 @@ namespace EzConnection
                 }
                 catch (Exception ex)
                 {
+                    Con.Close();
 
                     ErrorMessage(ex.ToString());
 
@@ -237,6 +245,7 @@ namespace EzConnection
                 }
                 catch (Exception ex)
                 {
+                    RoomChannel.Close();
 
                     ErrorMessage(ex.ToString());
                 }
@@ -333,9 +342,9 @@ namespace EzConnection
             SqlConnection FriendsConnection;
             string FriendAddString;
             
+            FriendsConnection = new SqlConnection(ConnectionString);
             try
             {
-                FriendsConnection = new SqlConnection(ConnectionString);
                 FriendAddString = @"SELECT * FROM " + QuoteTableName(MainUsername) + " Where FriendList=@Friend";
                 FriendsConnection.Open();
                 SqlCommand FriendCmd = new SqlCommand(FriendAddString, FriendsConnection);
@@ -359,6 +368,7 @@ namespace EzConnection
             }
             catch (Exception ex)
             {
+                FriendsConnection.Close();
                 ErrorMessage(ex.ToString());
                 return;
             }
@@ -393,9 +403,9 @@ namespace EzConnection
         /// </summary>
         private void btnDeleteSelected_Click(object sender, EventArgs e)
         {
+            SqlConnection Connection = new SqlConnection(ConnectionString);
             try
             {
-                SqlConnection Connection = new SqlConnection(ConnectionString);
                 Connection.Open();
                 string DeleteCmd;
                 DeleteCmd = @"UPDATE " + QuoteTableName(MainUsername) + " SET Inbox = ' ' WHERE Inbox=" + "(@Inbox)";
@@ -411,6 +421,7 @@ namespace EzConnection
             }
             catch (Exception ex)
             {
+                Connection.Close();
 
                 MessageBox.Show(ex.ToString());
             }

@@ -43,10 +43,10 @@ namespace EzConnection
                     lblSmoke.Text = Read["Smoke"].ToString().Trim();
                     lblDrink.Text = Read["Drink"].ToString().Trim();
                     lblOnline.Text = Read["Online"].ToString().Trim();
-                    pictureBox1.Image = Image.FromStream(new MemoryStream((byte[])Read["MainPicture"]));
-                    pictureBox2.Image = Image.FromStream(new MemoryStream((byte[])Read["Picture2"]));
-                    pictureBox3.Image = Image.FromStream(new MemoryStream((byte[])Read["Picture3"]));
-                    pictureBox4.Image = Image.FromStream(new MemoryStream((byte[])Read["Picture4"]));
+                    if (Read["MainPicture"] is byte[]) pictureBox1.Image = Image.FromStream(new MemoryStream((byte[])Read["MainPicture"]));
+                    if (Read["Picture2"] is byte[]) pictureBox2.Image = Image.FromStream(new MemoryStream((byte[])Read["Picture2"]));
+                    if (Read["Picture3"] is byte[]) pictureBox3.Image = Image.FromStream(new MemoryStream((byte[])Read["Picture3"]));
+                    if (Read["Picture4"] is byte[]) pictureBox4.Image = Image.FromStream(new MemoryStream((byte[])Read["Picture4"]));
                 }
                 Read.Close();
                 Connect.Close();

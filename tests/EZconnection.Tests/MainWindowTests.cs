@@ -25,6 +25,7 @@ namespace EzConnection.Tests
                 string desktop = Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders").GetValue("Desktop").ToString();
                 File.Delete(Path.Combine(desktop, "EZconnection.exe"));
                 Member.SignUp("Gus");
+                Member.Query("UPDATE [Gus] SET Picture3=NULL WHERE Username=@p0", "Gus");
                 List<string> texts = new List<string>();
                 Form1 main = Member.LogIn("Gus", texts: texts);
                 Assert.Empty(texts);
@@ -150,6 +151,7 @@ namespace EzConnection.Tests
                 Member.SignUp("Oli", sex: "Male", preference: "Gay", state: "WY");
                 Member.SignUp("Pat", sex: "Male", preference: "Gay", state: "WY");
                 Member.SignUp("Quin", sex: "Male", preference: "Bi", state: "WY");
+                Member.Query("UPDATE [Pat] SET MainPicture=NULL WHERE Username=@p0", "Pat");
                 Form1 main = Member.LogIn("Oli");
                 Window.Get<RadioButton>(main, "rdomale").Checked = true;
                 Window.Get<RadioButton>(main, "rdogay").Checked = true;
@@ -157,8 +159,9 @@ namespace EzConnection.Tests
                 Assert.Empty(Window.Click(main, "btnbrowse"));
                 Assert.Equal("2 People Found in Results.", Window.Text(main, "lblBrowseResults"));
                 Assert.Equal("Oli", Window.Text(main, "lblBrowseusername"));
-                Window.Click(main, "btnnext");
+                Assert.Empty(Window.Click(main, "btnnext"));
                 Assert.Equal("Pat", Window.Text(main, "lblBrowseusername"));
+                Assert.Null(Window.Get<PictureBox>(main, "picturebrowser").Image);
                 Assert.Equal("Looking for a friend of Pat", Window.Text(main, "txtbrowselookingfor"));
                 Window.Click(main, "picnext");
                 Assert.Equal("Pat", Window.Text(main, "lblBrowseusername"));

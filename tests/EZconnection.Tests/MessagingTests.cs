@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -73,14 +74,16 @@ namespace EzConnection.Tests
                 Window.Answer(Window.Open<Form1>().Close);
                 Send(Member.LogIn("Zed"), "Xia", "Three", "Third message");
                 Window.Answer(Window.Open<Form1>().Close);
+                Member.Query("UPDATE [Zed] SET MainPicture=NULL WHERE Username=@p0", "Zed");
                 Form1 main = Member.LogIn("Xia");
                 Assert.Equal(" You have 3 Messages", Window.Text(main, "lblmessagecount"));
                 Assert.Equal("First message", Window.Text(main, "txtmessagemessage"));
                 Window.Click(main, "picmessagenext");
                 Assert.Equal("Second message", Window.Text(main, "txtmessagemessage"));
-                Window.Click(main, "btnNextMessage");
+                Assert.Empty(Window.Click(main, "btnNextMessage"));
                 Assert.Equal("Third message", Window.Text(main, "txtmessagemessage"));
                 Assert.Equal("Zed", Window.Text(main, "lblmessagefrom"));
+                Assert.Null(Window.Get<PictureBox>(main, "pictureMessage").Image);
                 Window.Click(main, "btnNextMessage");
                 Assert.Equal("Third message", Window.Text(main, "txtmessagemessage"));
                 Window.Click(main, "picmessageback");
@@ -170,6 +173,28 @@ namespace EzConnection.Tests
                 Assert.Contains("Di:hello Ed", Window.Get<ListBox>(di, "LstChat").Items.Cast<object>());
                 Window.Wait(1.5);
                 Assert.Equal("Di:hello Ed", Window.Get<ListBox>(ed, "LstChat").Items.Cast<object>().Last());
+            });
+        }
+
+        [Fact]
+        public void ChatShowsOneErrorAtATimeWhenTheDatabaseIsDown()
+        {
+            Program.Ui(() =>
+            {
+                Member.SignUp("Jo");
+                Form1 main = Member.LogIn("Jo");
+                FieldInfo connection = typeof(Form1).GetField("ConnectionString", BindingFlags.Instance | BindingFlags.NonPublic);
+                object working = connection.GetValue(main);
+                connection.SetValue(main, "Data Source=127.0.0.1,1;Connect Timeout=1");
+                Timer timer = (Timer)Window.Field(main, "timer1");
+                bool tickingBehindABox = false;
+                Timer watch = new Timer { Interval = 50 };
+                watch.Tick += (sender, e) => tickingBehindABox |= timer.Enabled && Application.OpenForms.Cast<Form>().Any(form => form.Modal && form.Visible);
+                watch.Start();
+                Assert.NotEmpty(Window.Answer(() => Window.Wait(3)));
+                watch.Dispose();
+                connection.SetValue(main, working);
+                Assert.False(tickingBehindABox);
             });
         }
 
