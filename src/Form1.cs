@@ -1,259 +1,861 @@
-/*
- * Declares the main window's controls as fields: tab pages, profile and search panels, chat lists,
- * message fields and picture boxes. It also holds fixed-size string buffers for browse and message
- * data, and the member's own profile text. Dispose releases the designer's component container,
- * then hands off to the base Form. The fields are shared state: any method of the partial class
- * can read or update them through these references, and all of it runs on the UI thread.
- */
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
 using System.Windows.Forms;
-using System.Threading;
+using System.IO;
+using Microsoft.Win32;
+using System.Data.SqlClient;
+using System.Data.Sql;
+using System.Media;
+
+
 
 namespace EzConnection
 {
     public partial class Form1 : Form
     {
-        /// <summary>
-        /// Every control field below is null until it is created and added to the form, since
-        /// reference fields default to null in C#. A handler or method that touches one earlier
-        /// would throw NullReferenceException, so they are only usable after the form's setup has
-        /// run.
-        /// </summary>
-        private TabControl tabControl1;
-        private TabPage SearchMembers;
-        private TabPage OpenChat;
-        private TabPage YourProfile;
-        private TabPage Home;
-        private TabPage Browse;
-        private PictureBox pictureBox1;
-        private Panel panel1;
-        private StatusStrip statusStrip1;
-        private ToolStripStatusLabel toolStripStatusLabel1;
-        private Label label25;
-        private Button btnFindMember;
-        private Label label26;
-        private ComboBox cmbosearch;
-        private Label label28;
-        private LinkLabel linkDelete;
-        private PictureBox Picture4;
-        private PictureBox pictureBox3;
-        private PictureBox pictureBox2;
-        private LinkLabel Uploadmainpic;
-        private TextBox txtMyLookinfor;
-        private TextBox txtMyAboutme;
-        private LinkLabel uploadpic3;
-        private LinkLabel uploadpic4;
-        private LinkLabel uploadpic2;
-        private LinkLabel editLookinfor;
-        private LinkLabel EditAboutyou;
-        private GroupBox groupBox2;
-        private Button btnUpdateSocialNetworks;
-        private Button btnsavelookinfor;
-        private Button btnSaveAboutu;
-        private LinkLabel linkLabel7;
-        private Button btnTellOthers;
-        private Label label13;
-        private TextBox txtsearch;
-        private Button button1;
-        private GroupBox groupBox3;
-        private LinkLabel linkLabel8;
-        private LinkLabel linkLabel9;
-        private LinkLabel linkLabel10;
-        private LinkLabel linkLabel11;
-        private LinkLabel linkLabel12;
-        private LinkLabel linkLabel13;
-        private LinkLabel linkLabel14;
-        private Panel panel5;
-        private ListBox LstChat;
-        private Label lblRooms;
-        private Panel panel4;
-        private ListBox lstWhosonline;
-        private Label label31;
-        private Panel panel2;
-        private Label label30;
-        private Panel panel3;
-        private TextBox txtCommentz;
-        private Button btnsendletstalk;
-        private Button btncreateroom;
-        private GroupBox groupBox8;
-        private Label lblNoresult;
-        private Label label33;
-        private Label label29;
-        private PictureBox searchpic;
-        private Label lblsearchusername;
-        private Label label38;
-        private Label label37;
-        private TextBox txtsearchlookingfor;
-        private TextBox txtsearchabout;
-        private Label label36;
-        private Label label35;
-        private Label label34;
-        private Label lblsexpreference;
-        private Label lblsearchsex;
-        private Label lblsearchage;
-        private Label lblsearchstate;
-        private Button btnAddUser;
-        private Button btnmessage;
-        private Label lblexample;
-        private TabPage messagestab;
-        private ListBox lstFriendList;
-        private Button btnDeleteSelected;
-        private GroupBox groupBox9;
-        private Button btnMessageUser;
-        private Button btnAddnewuser;
-        private Label lblNewState;
-        private Label lblNewAge;
-        private Label lblNewUser;
-        private PictureBox newmemberpic;
-        private Button btnFullProfile;
-        private Label label47;
-        private Label label46;
-        private Label label45;
-        private Label label44;
-        private Label label43;
-        private Label label42;
-        private PictureBox picturebrowser;
-        private Button btnviewfullpro;
-        private Button btnsendmessages;
-        private Button btnaddtolist;
-        private GroupBox groupBox10;
-        private Button btnGoback;
-        private Button btnnext;
-        private Label label49;
-        private Label label48;
-        private RadioButton rdofemale;
-        private RadioButton rdomale;
-        private RadioButton rdobi;
-        private Label label50;
-        private Label label51;
-        private RadioButton rdogay;
-        private RadioButton rdostraight;
-        private Label label54;
-        private Button btnbrowse;
-        private ComboBox cmbobrowse;
-        private Label label52;
-        private Label label53;
-        private Label lblBrowseResults;
-        private Label lblbrowseonline;
-        private Label lblbrowsestate;
-        private Label lblbrowsesexualpref;
-        private Label lblbrowsegender;
-        private Label lblbrowseage;
-        private Label lblBrowseusername;
-        private Label label56;
-        private Label label55;
-        private TextBox txtbrowselookingfor;
-        private TextBox txtBrowseaboutyou;
-        private Label lblloadingpro;
-        private Label label57;
-        private Label label58;
-        private ListBox lstRooms;
-        /// <summary>
-        /// The fully qualified name is required because System.Threading is also imported and
-        /// declares its own Timer, so a bare Timer would be ambiguous and not compile. This Windows
-        /// Forms timer raises Tick on the UI thread, which lets its handler update the lists and
-        /// labels directly without Invoke.
-        /// </summary>
-        private System.Windows.Forms.Timer timer1;
-        private TextBox txtRooms;
-        private Label label32;
-        private GroupBox groupBox12;
-        private Button btnMessagetabSendmessage;
-        private Button btnmessagetabViewPro;
-        private GroupBox groupBox11;
-        private TextBox txtmessagemessage;
-        private Label lblmessageto;
-        private Label lblmessagefrom;
-        private Label label59;
-        private Label label41;
-        private Label label40;
-        private Label lblmessagecount;
-        private TextBox txtmessagesubject;
-        private Label label60;
-        private Button btnPreviousmessage;
-        private Button btnNextMessage;
-        private Button btnreplymessage;
-        private PictureBox pictureMessage;
-        private Label label39;
-        private Button btnAddToFriend;
-        private Button btnRefreshMessage;
-        private PictureBox pictureBox4;
-        private PictureBox picSearch;
-        private PictureBox picmessage;
-        private PictureBox picAdduser;
-        private Label label2;
-        private Label label1;
-        private Label label3;
-        private PictureBox picaddtofriend;
-        private Label label4;
-        private PictureBox picsendmessages;
-        private PictureBox picviefullpro;
-        private Label label5;
-        private Label label7;
-        private Label label6;
-        private PictureBox picnext;
-        private PictureBox picprevious;
-        private Label lblastmessage;
-        private Label lblnextmessage;
-        private PictureBox picmessagenext;
-        private PictureBox picmessageback;
-        private PictureBox picrefreshmessage;
-        private Label lblrefreshmessage;
-        private PictureBox picmessageadduser;
-        private Label lbladdfriend;
-        private PictureBox picmessagedelete;
-        private Label lbldelete;
-        private Label lblreply;
-        private PictureBox picmessagereply;
-        private GroupBox groupBox4;
-        private GroupBox groupBox1;
-        private GroupBox groupBox5;
-        private Label label8;
-        private TextBox txtfriendemail;
-        private Label label9;
-        private Label label10;
-        private PictureBox picsendInvite;
-        private Label label11;
-        private PictureBox pictureBox5;
+        string Title = "EZconnection";
+        string MainUsername = null;
+        string RoomEntered = null;
+        string Desktop = null;
+        bool ExitNow = true;
+        int Display = 0;
+        int Messenger = 0;
+        int intSubject = 0;
 
-        /// <summary>
-        /// The array has exactly 300 slots that never grow, and each slot is null until assigned.
-        /// An index of 300 or more throws IndexOutOfRangeException, so any counter that walks it
-        /// must stay between 0 and 299.
-        /// </summary>
-        string[] browserinfo = new string[300];
-        /// <summary>
-        /// InfoMessages and InfoSubject have the same length as browserinfo. A single index can
-        /// therefore address all three without one going out of range before the others, though
-        /// unfilled slots in each are still null.
-        /// </summary>
-        string[] InfoMessages = new string[300];
-        string[] InfoSubject = new string[300];
-        /// <summary>
-        /// These start as empty strings rather than null. Reading Length, comparing or
-        /// concatenating them before a profile is loaded gives a zero-length result instead of a
-        /// NullReferenceException.
-        /// </summary>
-        string _Lookingfor = "";
-        string _AboutMe = "";
+        private System.ComponentModel.IContainer components;
+        string Version = "1.0";
+        string ConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["EZconnection"].ConnectionString;
 
-
-        /// <summary>
-        /// disposing is true when called through Dispose() or a using block, and false when called
-        /// from the finalizer. Only the true path touches managed objects, because during
-        /// finalization those objects may already have been finalized themselves.
-        /// </summary>
-        protected override void Dispose(bool disposing)
+        public Form1(string MemberName, string Lookingfor, string AboutMe)
         {
-            // The container can be null when the form holds no non-visual components, so the check
-            // avoids calling Dispose on a null reference.
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            // This runs on both the disposing and the finalizer paths. It lets the base Form
-            // release its window handle and dispose its child controls, so skipping it would leak
-            // those resources.
-            base.Dispose(disposing);
+
+            MainUsername = MemberName;
+            _Lookingfor = Lookingfor;
+            _AboutMe = AboutMe;
+            this.InitializeComponent();
         }
+
+        // Quote a table name for use in SQL
+        private static string TableName(string Name)
+        {
+            return "[" + (Name ?? "").Replace("]", "]]") + "]";
+        }
+
+        // Close user room
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (ExitNow == false)
+            {
+                try
+                {
+                    
+                        Login me = new Login();
+                        me.Close();
+
+                        SqlConnection Connect = new SqlConnection(ConnectionString);
+                        Connect.Open();
+
+                        string SQLinsert = "UPDATE " + TableName(MainUsername) + " Set Online = 0 Where Username=@Username";
+                        SqlCommand Add = new SqlCommand(SQLinsert, Connect);
+                        Add.Parameters.AddWithValue("@Username", MainUsername);
+                        Add.ExecuteNonQuery();
+                        Connect.Close();
+
+                        SqlConnection Connect2 = new SqlConnection(ConnectionString);
+                        Connect2.Open();
+
+                        string SQLinsert2 = "UPDATE MainUserData Set Online = 0 Where Username=@Username";
+                        SqlCommand Add2 = new SqlCommand(SQLinsert2, Connect2);
+                        Add2.Parameters.AddWithValue("@Username", MainUsername);
+                        Add2.ExecuteNonQuery();
+                        Connect2.Close();
+
+                            FormCollection fc = Application.OpenForms;
+                            for (int i = fc.Count - 1; i >= 0; i--)
+                                fc[i].Close();
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+                }
+            }
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+           
+                SqlConnection Connect = new SqlConnection(ConnectionString);
+                String SQlINSERT = "SELECT Version FROM Versions WHERE Title='EZconnection'";
+                try
+                {
+                    Connect.Open(); // Open connection to the online database
+                }
+                catch
+                {
+                    ErrorMessage("Connection Issue");
+                    return;
+                }
+
+                SqlCommand Add = new SqlCommand(SQlINSERT, Connect); // Put command and adapter together
+                SqlDataReader Read = Add.ExecuteReader();
+                string CurrentVersion = null;
+                while (Read.Read())
+                {
+                    CurrentVersion = Read["Version"].ToString().Trim();
+                }
+                Read.Close();
+                Connect.Close();
+
+                if (CurrentVersion != Version)
+                {
+                    string Yes = MessageBox.Show(this, "A Free Update is avalible for download! Would you like to download now?", Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
+
+                    if (Yes == DialogResult.Yes.ToString())
+                    {
+                        System.Diagnostics.Process.Start("www.appsite.example");
+                        this.Close(); //Close the program
+                        return;
+                    }
+                }
+                // Get Desktop Path
+                RegistryKey regkey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey("Software\\Microsoft\\Windows\\CurrentVersion\\Explorer\\Shell Folders", true);
+                Desktop = regkey.GetValue("Desktop").ToString();
+
+                // Go into My Computer Installation folder and place file on desktop
+                try
+                {
+                    if (!System.IO.File.Exists(Desktop + "\\EZconnection.exe"))
+                    {
+                        System.IO.File.Copy(@"C:\Program Files\EZconnection\Files\EZconnection.exe", Desktop + "\\EZconnection.exe", true);
+                    }
+                }
+                catch
+                {
+                    MessageBox.Show(this, "We had trouble placing file on desktop please put file on desktop manually", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                }
+               
+                // Connect to database and get important data
+                SqlConnection Connect5 = new SqlConnection(ConnectionString);
+                String SQlINSERT2 = "SELECT Username,State,Age FROM MainUserData";
+                try
+                {
+                    Connect5.Open(); // Open connection to the online database
+                }
+                catch
+                {
+                    ErrorMessage("We could not get a connection to our server. Please check your connections or try again later.");
+                    Close();
+                    return;
+                }
+
+                SqlCommand Add5 = new SqlCommand(SQlINSERT2, Connect5); // Put command and adapter together
+                SqlDataReader Read5 = Add5.ExecuteReader();
+                while (Read5.Read())
+                {
+                    lblNewAge.Text = "Age: " + Read5["Age"].ToString().Trim();
+                    lblNewUser.Text = Read5["Username"].ToString().Trim();
+                    lblNewState.Text = "State: " + Read5["State"].ToString().Trim();
+                }
+                Read5.Close();
+                Connect5.Close();
+
+                string NewMember = lblNewUser.Text;
+
+                getMainPiconlyfornew(NewMember);
+                GetUsersForBrowse();
+                ExitNow = false;
+
+                txtMyLookinfor.Text = _Lookingfor;
+                txtMyAboutme.Text = _AboutMe;
+
+                txtsearch.Text = "Admin";
+                btnFindMember_Click(sender, e);
+                txtsearch.Clear();
+
+                GetPictures();
+
+                getfriendlist();
+                getMessages();
+                timer1.Start();
+            }
+
+        private void ErrorMessage(string Message)
+        {
+            MessageBox.Show(this, Message, Title, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
+        private void WarningMessage(string Message)
+        {
+            MessageBox.Show(this, Message, Title, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+        }
+
+        private void OKmessage(string Message)
+        {
+            MessageBox.Show(this, Message, Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+        // Update Social Network links
+        private void btnUpdateSocialNetworks_Click(object sender, EventArgs e)
+        {
+            if (MainUsername == null)
+            {
+                OKmessage("Please login to update");
+                return;
+            }
+            EditSocialNetwork Social = new EditSocialNetwork(MainUsername);
+            Social.Show();
+        }
+        // Send info receiving area 
+        private void button1_Click(object sender, EventArgs e)
+        {
+            TellOthers Wall = new TellOthers();
+            Wall.Show();
+        }
+        // Executed when program launches
+       
+        public void GetPictures()
+        {
+            SqlConnection Connect = new SqlConnection(ConnectionString);
+            SqlConnection Connect2 = new SqlConnection(ConnectionString);
+           try
+            {
+                Connect2.Open();
+                SqlCommand querySaveStaff = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(MainUsername) + " WHERE Username = @Username", Connect2);
+                querySaveStaff.Parameters.AddWithValue("@Username", MainUsername);
+                SqlDataAdapter sda = new SqlDataAdapter(querySaveStaff);
+                DataSet ds = new DataSet();
+                sda.Fill(ds, MainUsername);
+                int len = ds.Tables[MainUsername].Rows.Count;
+                if (len > 0)
+                {
+                    byte[] MyDataPicture1 = new byte [0];
+                    byte[] MyDataPicture2 = new byte[0];
+                    byte[] MyDataPicture3 = new byte[0];
+                    byte[] MyDataPicture4 = new byte[0];
+
+                    // A picture that is not stored stays empty, and its box keeps its image
+                    MyDataPicture1 = ds.Tables[MainUsername].Rows[len - 1]["MainPicture"] as byte[] ?? MyDataPicture1;
+                    MyDataPicture2 = ds.Tables[MainUsername].Rows[len - 1]["Picture2"] as byte[] ?? MyDataPicture2;
+                    MyDataPicture3 = ds.Tables[MainUsername].Rows[len - 1]["Picture3"] as byte[] ?? MyDataPicture3;
+                    MyDataPicture4 = ds.Tables[MainUsername].Rows[len - 1]["Picture4"] as byte[] ?? MyDataPicture4;
+
+                    MemoryStream Pic1 = new MemoryStream(MyDataPicture1);
+                    MemoryStream Pic2 = new MemoryStream(MyDataPicture2);
+                    MemoryStream Pic3 = new MemoryStream(MyDataPicture3);
+                    MemoryStream Pic4 = new MemoryStream(MyDataPicture4);
+
+                    if (MyDataPicture1.Length > 0) pictureBox1.Image = Image.FromStream(Pic1);
+                    if (MyDataPicture2.Length > 0) pictureBox2.Image = Image.FromStream(Pic2);
+                    if (MyDataPicture3.Length > 0) pictureBox3.Image = Image.FromStream(Pic3);
+                    if (MyDataPicture4.Length > 0) Picture4.Image = Image.FromStream(Pic4);
+                }
+                Connect2.Close();
+                 
+            }
+            catch (Exception Ex)
+            {
+                Connect2.Close();
+                MessageBox.Show(Ex.Message);
+            }
+        }
+        private void button1_Click_1(object sender, EventArgs e)
+        {
+            TellOthers Wall = new TellOthers();
+            Wall.Show();
+        }
+
+        // Edit About me 
+        private void EditAboutyou_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (MainUsername == null)
+            {
+                OKmessage("Please login to update");
+                return;
+            }
+            btnSaveAboutu.Enabled = true;
+            txtMyAboutme.ReadOnly = false;
+        }
+        // Edit Looking For 
+        private void editLookinfor_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (MainUsername == null)
+            {
+                OKmessage("Please login to update");
+                return;
+            }
+            btnsavelookinfor.Enabled = true;
+            txtMyLookinfor.ReadOnly = false;
+        }
+        // Save About me
+        private void btnSaveAboutu_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SqlConnection Connect = new SqlConnection(ConnectionString);
+                Connect.Open();
+                string SQLupdate = "UPDATE " + TableName(MainUsername) + " SET AboutYou =@AboutYou" + " WHERE Username=(@Username)";
+                SqlCommand Change = new SqlCommand(SQLupdate, Connect);
+                Change.Parameters.AddWithValue("@AboutYou", txtMyAboutme.Text);
+                Change.Parameters.AddWithValue("@Username", MainUsername);
+                Change.ExecuteNonQuery();
+                Connect.Close();
+
+                txtMyAboutme.ReadOnly = true;
+                btnSaveAboutu.Enabled = false;
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.ToString());
+                txtMyAboutme.ReadOnly = true;
+                btnSaveAboutu.Enabled = false;
+            }
+        }
+        // Save Looking for
+        private void btnsavelookinfor_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                SqlConnection Connect = new SqlConnection(ConnectionString);
+                Connect.Open();
+                string SQLupdate = "UPDATE " + TableName(MainUsername) + " SET LookingFor =@LookingFor" + " WHERE Username=(@Username)";
+                SqlCommand Change = new SqlCommand(SQLupdate, Connect);
+                Change.Parameters.AddWithValue("@LookingFor", txtMyLookinfor.Text);
+                Change.Parameters.AddWithValue("@Username", MainUsername);
+                Change.ExecuteNonQuery();
+                Connect.Close();
+
+                txtMyLookinfor.ReadOnly = true;
+                btnsavelookinfor.Enabled = false;
+            }
+            catch (Exception Ex)
+            {
+                MessageBox.Show(Ex.ToString());
+                txtMyLookinfor.ReadOnly = true;
+                btnsavelookinfor.Enabled = false;
+            }
+        }
+        // Upload Your main picture
+        private void Uploadmainpic_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (MainUsername == null)
+            {
+                OKmessage("Please login to upload picutre");
+                return;
+            }
+            OpenFileDialog buploadpic = new OpenFileDialog();
+            DialogResult result = buploadpic.ShowDialog();
+            if (result == DialogResult.Cancel)
+            {
+                return;
+            }
+            else
+            {
+                pictureBox1.ImageLocation = buploadpic.FileName;
+                string cseHostedFilename = buploadpic.FileName;
+                SqlConnection con = new SqlConnection(ConnectionString);
+                try
+                {
+                    string strQuery = "UPDATE " + TableName(MainUsername) + " SET MainPicture = @MainPicture WHERE Username=(@Username)";
+
+
+                    string filePath = cseHostedFilename;
+                    FileStream fs = new FileStream(filePath, System.IO.FileMode.Open, FileAccess.Read);
+                    Byte[] blob = new Byte[fs.Length];
+                    fs.Read(blob, 0, blob.Length);
+                    fs.Close();
+
+                    SqlParameter paramBlob = new SqlParameter("@MainPicture", SqlDbType.VarBinary, blob.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, blob);
+                    SqlCommand cmd = new SqlCommand(strQuery, con);
+                    con.Open();
+                    cmd.Parameters.Add(paramBlob);
+                    cmd.Parameters.AddWithValue("@Username", MainUsername);
+                    cmd.ExecuteNonQuery();
+                    con.Close();
+                    MessageBox.Show(this, "Update Complete!", "EZconnection", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    
+                }
+
+                catch (Exception ex)
+                {
+                    con.Close();
+                    MessageBox.Show(ex.ToString());
+                }
+            }
+        }
+        // Upload picture2
+        private void uploadpic2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (MainUsername == null)
+            {
+                OKmessage("Please login to upload picutre");
+                return;
+            }
+            OpenFileDialog buploadpic = new OpenFileDialog();
+            DialogResult result = buploadpic.ShowDialog();
+            if (result == DialogResult.Cancel)
+            {
+                return;
+            }
+            else
+            {
+                pictureBox2.ImageLocation = buploadpic.FileName;
+                string cseHostedFilename = buploadpic.FileName;
+                SqlConnection con = new SqlConnection(ConnectionString);
+                try
+                {
+                    string strQuery = "UPDATE " + TableName(MainUsername) + " SET Picture2 = @Picture2 WHERE Username=(@Username)";
+
+                    string filePath = cseHostedFilename;
+                    FileStream fs = new FileStream(filePath, System.IO.FileMode.Open, FileAccess.Read);
+                    Byte[] blob = new Byte[fs.Length];
+                    fs.Read(blob, 0, blob.Length);
+                    fs.Close();
+
+                    SqlParameter paramBlob = new SqlParameter("@Picture2", SqlDbType.VarBinary, blob.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, blob);
+                    SqlCommand cmd = new SqlCommand(strQuery, con);
+                    con.Open();
+                    cmd.Parameters.Add(paramBlob);
+                    cmd.Parameters.AddWithValue("@Username", MainUsername);
+                    cmd.ExecuteNonQuery();
+                    con.Close();
+                    MessageBox.Show(this, "Update Complete!", "EZconnection", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                }
+
+                catch (Exception ex)
+                {
+                    con.Close();
+                    MessageBox.Show(ex.ToString());
+                }
+            }
+        }
+        // Upload picture 3
+        private void uploadpic3_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (MainUsername == null)
+            {
+                OKmessage("Please login to upload picutre");
+                return;
+            }
+            OpenFileDialog buploadpic = new OpenFileDialog();
+            DialogResult result = buploadpic.ShowDialog();
+            if (result == DialogResult.Cancel)
+            {
+                return;
+            }
+            else
+            {
+                pictureBox3.ImageLocation = buploadpic.FileName;
+                string cseHostedFilename = buploadpic.FileName;
+                SqlConnection con = new SqlConnection(ConnectionString);
+                try
+                {
+                    string strQuery = "UPDATE " + TableName(MainUsername) + " SET Picture3 = @Picture3 WHERE Username=(@Username)";
+
+                    string filePath = cseHostedFilename;
+                    FileStream fs = new FileStream(filePath, System.IO.FileMode.Open, FileAccess.Read);
+                    Byte[] blob = new Byte[fs.Length];
+                    fs.Read(blob, 0, blob.Length);
+                    fs.Close();
+
+                    SqlParameter paramBlob = new SqlParameter("@Picture3", SqlDbType.VarBinary, blob.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, blob);
+                    SqlCommand cmd = new SqlCommand(strQuery, con);
+                    con.Open();
+                    cmd.Parameters.Add(paramBlob);
+                    cmd.Parameters.AddWithValue("@Username", MainUsername);
+                    cmd.ExecuteNonQuery();
+                    con.Close();
+                    MessageBox.Show(this, "Update Complete!", "EZconnection", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                }
+
+                catch (Exception ex)
+                {
+                    con.Close();
+                    MessageBox.Show(ex.ToString());
+                }
+            }
+        }
+        // Upload picture 4
+        private void uploadpic4_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            if (MainUsername == null)
+            {
+                OKmessage("Please login to upload picutre");
+                return;
+            }
+            OpenFileDialog buploadpic = new OpenFileDialog();
+            DialogResult result = buploadpic.ShowDialog();
+            if (result == DialogResult.Cancel)
+            {
+                return;
+            }
+            else
+            {
+                Picture4.ImageLocation = buploadpic.FileName;
+                string cseHostedFilename = buploadpic.FileName;
+                SqlConnection con = new SqlConnection(ConnectionString);
+                try
+                {
+                    string strQuery = "UPDATE " + TableName(MainUsername) + " SET Picture4 = @Picture4 WHERE Username=(@Username)";
+
+                    string filePath = cseHostedFilename;
+                    FileStream fs = new FileStream(filePath, System.IO.FileMode.Open, FileAccess.Read);
+                    Byte[] blob = new Byte[fs.Length];
+                    fs.Read(blob, 0, blob.Length);
+                    fs.Close();
+
+                    SqlParameter paramBlob = new SqlParameter("@Picture4", SqlDbType.VarBinary, blob.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, blob);
+                    SqlCommand cmd = new SqlCommand(strQuery, con);
+                    con.Open();
+                    cmd.Parameters.Add(paramBlob);
+                    cmd.Parameters.AddWithValue("@Username", MainUsername);
+                    cmd.ExecuteNonQuery();
+                    con.Close();
+                    MessageBox.Show(this, "Update Complete!", "EZconnection", MessageBoxButtons.OK, MessageBoxIcon.Information);
+
+                }
+
+                catch (Exception ex)
+                {
+                    con.Close();
+                    MessageBox.Show(ex.ToString());
+                }
+            }
+        }
+        // Compare Username with online database to see if her exists
+        private void btnFindMember_Click(object sender, EventArgs e)
+        {
+            lblNoresult.Visible = false;
+
+            if (txtsearch.Text == "" | txtsearch.Text.Contains("'"))
+            {
+                WarningMessage("Empty Search or Invalid Charecters!");
+                return;
+            }
+            if (MainUsername == null)
+            {
+                OKmessage("Please Make Sure You Are Logged In");
+                return;
+            }
+
+             if (cmbosearch.Text == "Username")
+             {
+                 label58.Visible = true;
+                 Application.DoEvents();
+                 try
+                 {
+                     SearchUsers(txtsearch.Text);
+                     label58.Visible = false;
+                 }
+                 catch
+                 {
+                     label58.Visible = false;
+                     lblNoresult.Visible = true;
+                 }
+             }
+
+            if (cmbosearch.Text =="Email")
+            {
+                label58.Visible = true;
+                Application.DoEvents();
+                string EmailFound = OtherSearch(cmbosearch.Text, txtsearch.Text);
+                if (EmailFound == null)
+                {
+                    label58.Visible = false;
+                    lblNoresult.Visible = true;
+                    btnAddUser.Enabled = false;
+                    btnmessage.Enabled = false;
+                    return;
+                }
+                try
+                {
+                    SearchUsers(EmailFound);
+                    label58.Visible = false;
+                }
+                catch
+                {
+                    label58.Visible = false;
+                    lblNoresult.Visible = true;
+                    btnAddUser.Enabled = false;
+                    btnmessage.Enabled = false;
+                }
+            }
+             if (cmbosearch.Text == "Myspace")
+             {
+                 string MyspaceFound = OtherSearch(cmbosearch.Text, txtsearch.Text);
+                 try
+                 {
+                     SearchUsers(MyspaceFound);
+                 }
+                 catch
+                 {
+                     lblNoresult.Visible = true;
+                     btnAddUser.Enabled = false;
+                     btnmessage.Enabled = false;
+                 }
+             }
+             if (cmbosearch.Text == "Facebook")
+             {
+                 string FaceBookFound = OtherSearch("FaceBook", txtsearch.Text);
+                 try
+                 {
+                     SearchUsers(FaceBookFound);
+                 }
+                 catch
+                 {
+                     lblNoresult.Visible = true;
+                     btnAddUser.Enabled = false;
+                     btnmessage.Enabled = false;
+                 }
+             }
+             if (cmbosearch.Text == "Yahoo")
+             {
+                 string YahooNameFound = OtherSearch("YahooName", txtsearch.Text);
+                 try
+                 {
+                     SearchUsers(YahooNameFound);
+                 }
+                 catch
+                 {
+                     lblNoresult.Visible = true;
+                     btnAddUser.Enabled = false;
+                     btnmessage.Enabled = false;
+                 }
+             }
+             if (cmbosearch.Text == "Google")
+             {
+                 string GTalkNameFound = OtherSearch("GTalkName", txtsearch.Text);
+                 try
+                 {
+                     SearchUsers(GTalkNameFound);
+                 }
+                 catch
+                 {
+                     lblNoresult.Visible = true;
+                     btnAddUser.Enabled = false;
+                     btnmessage.Enabled = false;
+                 }
+             }
+             if (cmbosearch.Text == "Aim")
+             {
+                 string AimNameFound = OtherSearch("AimName", txtsearch.Text);
+                 try
+                 {
+                     SearchUsers(AimNameFound);
+                 }
+                 catch
+                 {
+                     lblNoresult.Visible = true;
+                     btnAddUser.Enabled = false;
+                     btnmessage.Enabled = false;
+                 }
+             }
+         }
+        // Get Main Picture based on username
+         public void getMainPiconly(string Username)
+         {
+             // Go into the database and get users pictures
+             SqlConnection Connect = new SqlConnection(ConnectionString);
+             SqlConnection Connect2 = new SqlConnection(ConnectionString);
+             try
+             {
+                 Connect2.Open();
+                 SqlCommand querySaveStaff = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(Username) + " WHERE Username = @Username", Connect2);
+                 querySaveStaff.Parameters.AddWithValue("@Username", Username);
+                 SqlDataAdapter sda = new SqlDataAdapter(querySaveStaff);
+                 DataSet ds = new DataSet();
+                 sda.Fill(ds, Username);
+                 int len = ds.Tables[Username].Rows.Count;
+                 if (len > 0 && !ds.Tables[Username].Rows[len - 1].IsNull("MainPicture"))
+                 {
+                     byte[] MyDataPicture1 = new byte[0];
+                     MyDataPicture1 = (byte[])ds.Tables[Username].Rows[len - 1]["MainPicture"];
+                     MemoryStream Pic1 = new MemoryStream(MyDataPicture1);
+
+                     searchpic.Image = Image.FromStream(Pic1);
+                 }
+                 Connect2.Close();
+             }
+             catch (Exception MyException)
+             {
+                 Connect2.Close();
+                 MessageBox.Show(MyException.Message);
+             }
+         }
+         // Get new member Main Picture based on username
+         public void getMainPiconlyfornew(string Username)
+         {
+             // Go into the database and get users pictures
+             SqlConnection Connect = new SqlConnection(ConnectionString);
+             SqlConnection Connect2 = new SqlConnection(ConnectionString);
+             try
+             {
+                 Connect2.Open();
+                 SqlCommand querySaveStaff = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(Username) + " WHERE Username = @Username", Connect2);
+                 querySaveStaff.Parameters.AddWithValue("@Username", Username);
+                 SqlDataAdapter sda = new SqlDataAdapter(querySaveStaff);
+                 DataSet ds = new DataSet();
+                 sda.Fill(ds, Username);
+                 int len = ds.Tables[Username].Rows.Count;
+                 if (len > 0 && !ds.Tables[Username].Rows[len - 1].IsNull("MainPicture"))
+                 {
+                     byte[] MyDataPicture1 = new byte[0];
+                     MyDataPicture1 = (byte[])ds.Tables[Username].Rows[len - 1]["MainPicture"];
+                     MemoryStream Pic1 = new MemoryStream(MyDataPicture1);
+
+                     newmemberpic.Image = Image.FromStream(Pic1);
+                 }
+                 Connect2.Close();
+             }
+             catch (Exception MyException)
+             {
+                 Connect2.Close();
+                 MessageBox.Show(MyException.Message);
+             }
+         }
+
+        // Search for any online member
+         public void SearchUsers(string Username)
+         {
+             lblsearchusername.Text = "";
+             lblsearchstate.Text = "";
+             lblsearchsex.Text = "";
+             lblsearchage.Text = "";
+             lblsexpreference.Text = "";
+             txtsearchabout.Text = "";
+             txtsearchlookingfor.Text = "";
+             lblsearchstate.Text = "";
+             searchpic.Image = null;
+
+             SqlConnection Connect = new SqlConnection(ConnectionString);
+             string SQlINSERT = "SELECT * FROM " + TableName(Username) + " Where Username=@Username";
+             Connect.Open(); // Open connection to the online database
+             SqlCommand Add = new SqlCommand(SQlINSERT, Connect); // Put command and adapter together
+             Add.Parameters.AddWithValue("@Username", Username);
+             SqlDataReader Read = Add.ExecuteReader();
+             // If check is not equals to nothing that means the search was sucessful and that user exisits
+             while (Read.Read())
+             {
+                 lblsearchusername.Text = Read["Username"].ToString().Trim();
+                 lblsearchstate.Text = Read["State"].ToString().Trim();
+                 lblsearchsex.Text = Read["Sex"].ToString().Trim();
+                 lblsearchage.Text = Read["Age"].ToString().Trim();
+                 lblsexpreference.Text = Read["SexualPreference"].ToString().Trim();
+                 txtsearchabout.Text = Read["Aboutyou"].ToString().Trim();
+                 txtsearchlookingfor.Text = Read["LookingFor"].ToString().Trim();
+                 btnmessage.Enabled = true;
+                 btnAddUser.Enabled = true;
+                 lblNoresult.Visible = false;
+                 getMainPiconly(Username); //If her exists then display her main picture
+             }
+             // If equal nothing that means her does not exist or the serch was unsucessful
+             if (lblsearchusername.Text == "")
+             {
+                 lblNoresult.Visible = true;// Display as no result
+                 // if user does not exists then disable certain buttons
+                 btnmessage.Enabled = false;
+                 btnAddUser.Enabled = false;
+             }
+             Read.Close();//close connection
+             Connect.Close();//close connection
+         }
+         // Search OtherSurces
+         public string OtherSearch(string Column, string Value)
+         {
+             string Found = null;
+             SqlConnection Connect = new SqlConnection(ConnectionString);
+             string SQlINSERT = "SELECT * FROM MainUserData Where " + Column + "=@Value";
+             try
+             {
+                 Connect.Open();
+             }
+             catch
+             {
+                 ErrorMessage("Connection Error");
+                 return Found;
+             }
+             SqlCommand Add = new SqlCommand(SQlINSERT, Connect);
+             Add.Parameters.AddWithValue("@Value", Value);
+             SqlDataReader Read = Add.ExecuteReader();
+
+             while (Read.Read())
+             {
+                 Found = Read["Username"].ToString().Trim();
+             }
+             Read.Close();
+             Connect.Close();
+
+             return Found;
+         }
+        // Add Online Member To Your Friend List
+         private void btnAddUser_Click(object sender, EventArgs e)
+         {
+             if (lblsearchusername.Text == "")
+             {
+                 return; // Exit argurment if no username is found on server
+             }
+
+             // verify that you are not adding a user that you already have added
+             try
+             {
+                 SqlConnection Connect2 = new SqlConnection(ConnectionString);
+                 string SQlINSERT2 = "SELECT * FROM " + TableName(MainUsername) + " Where FriendList=@Friend";
+                 Connect2.Open(); // Open connection to the online database
+                 SqlCommand Add2 = new SqlCommand(SQlINSERT2, Connect2); // Put command and adapter together
+                 Add2.Parameters.AddWithValue("@Friend", lblsearchusername.Text);
+                 SqlDataReader Read2 = Add2.ExecuteReader();
+                 int check = 0;
+                 while (Read2.Read())
+                 {
+                     check = check + 1;
+                 }
+                 Read2.Close();
+                 Connect2.Close();
+                 if (check != 0)
+                 {
+                     MessageBox.Show(this, lblsearchusername.Text + " is already on your friend's list.", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+                     return;
+                 }
+             }
+             catch (Exception Ex)
+             {
+                 ErrorMessage(Ex.ToString());
+                 return;
+             }
+             // Go Into Database And Add User To Your Friend's List
+             try
+             {
+                 SqlConnection Connect = new SqlConnection(ConnectionString);
+                 Connect.Open();
+                 string SQlINSERT = "INSERT INTO " + TableName(MainUsername) + "(FriendList)Values (@Friend)";
+                 SqlCommand Add = new SqlCommand(SQlINSERT, Connect);
+                 Add.Parameters.AddWithValue("@Friend", lblsearchusername.Text);
+                 Add.ExecuteNonQuery();
+                 Connect.Close();
+                 OKmessage("User Added To Your List");
+             }
+             catch
+             {                                                  
+                 ErrorMessage("Sorry We Could Not Add User");
+             }
+         }
+        // Send a message to a member
+         private void btnmessage_Click(object sender, EventArgs e)
+         {
+             if (MainUsername == null)
+             {
+                 OKmessage("Please Login To Send a message");
+                 return;
+             }
+             if (lblsearchusername.Text == "")
+             {
+                 return;
+             }
+            
+             Message Send = new Message(lblsearchusername.Text, MainUsername);
+             Send.Show();
+         }
     }
 }
