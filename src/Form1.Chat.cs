@@ -546,20 +546,20 @@ namespace EzConnection
 
         /// <summary>
         /// Emails a fixed invitation to the address typed in txtfriendemail over SMTP with SSL,
-        /// through the mail server and port set in App.config. Going by MailMessage's argument
-        /// order, Semail is the subject and From is the body. Any failure, including an empty or
+        /// through the mail server and port set in App.config. Any failure, including an empty or
         /// malformed address, shows the same error box and keeps the typed address.
         /// </summary>
         private void picsendInvite_Click(object sender, EventArgs e)
         {
-            string Semail;
-            string From;
-            Semail = "You have been invited to the FREE dating application EZconnection.";
-            From = "Come join the new free dating application EZconnection presented by www.appsite.example, Its totally free and easy to use. Stop by and download EZconnection and find true love today. Dont pay hundreds of dollars a year on dating websites when you can join and find that special someone for free today. Also win a chance to win up to $2,000 by being the 100th memember to sign up or Tell others about EZconnection. Go to http://appsite.example and download EZconnection to get started. Thank you"; try
+            string Subject;
+            string Body;
+            Subject = "You have been invited to the FREE dating application EZconnection.";
+            Body = "Come join the new free dating application EZconnection presented by www.appsite.example, Its totally free and easy to use. Stop by and download EZconnection and find true love today. Dont pay hundreds of dollars a year on dating websites when you can join and find that special someone for free today. Also win a chance to win up to $2,000 by being the 100th memember to sign up or Tell others about EZconnection. Go to http://appsite.example and download EZconnection to get started. Thank you";
+            try
             {
                 MailMessage Ez;
                 SmtpClient send = new SmtpClient();
-                Ez = new MailMessage("invites@mail.example", txtfriendemail.Text, Semail, From);
+                Ez = new MailMessage("invites@mail.example", txtfriendemail.Text, Subject, Body);
                 send.EnableSsl = true;
                 send.Credentials = new NetworkCredential("SMTP_USERNAME", "SMTP_PASSWORD");
                 send.Send(Ez);

@@ -429,10 +429,10 @@ namespace EzConnection
 
             SqlCommand myComand = new SqlCommand(myAdapterQuery, myConnection);
             SqlDataReader myReader1 = myComand.ExecuteReader();
-            int CountMessages = 0;
+            int CountMembers = 0;
             while (myReader1.Read())
             {
-                CountMessages += 1;
+                CountMembers += 1;
             }
             myReader1.Close();
             // Re-executing the same SqlCommand works once the first reader has been closed.
@@ -440,7 +440,7 @@ namespace EzConnection
             int X = 0;
             // The array length equals the row count from the first pass, and Next uses it as the
             // upper bound.
-            browserinfo = new string[CountMessages];
+            browserinfo = new string[CountMembers];
             while (myReader2.Read())
             {
                 browserinfo[X] = myReader2["Username"].ToString().Trim();
@@ -610,16 +610,16 @@ namespace EzConnection
                 SqlCommand myComand = new SqlCommand(myAdapterQuery, myConnection);
                 myComand.Parameters.AddWithValue("@State", cmbobrowse.Text);
                 SqlDataReader myReader1 = myComand.ExecuteReader();
-                int CountMessages = 0;
+                int CountMembers = 0;
                 while (myReader1.Read())
                 {
-                    CountMessages += 1;
+                    CountMembers += 1;
                 }
                 myReader1.Close();
                 // With no match, the invite window opens and the handler returns before
                 // browserinfo and Display are touched. Next and Back therefore keep walking the
                 // previous result list.
-                if (CountMessages == 0)
+                if (CountMembers == 0)
                 {
                     myConnection.Close();
                     MessageBox.Show(this, "We could not find anyone. Please take a second and help us grow by inviting people to EZconnection dating app, and enter to win $1,000", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -633,7 +633,7 @@ namespace EzConnection
                 // counted.
                 SqlDataReader myReader2 = myComand.ExecuteReader();
                 int X = 0;
-                browserinfo = new string[CountMessages];
+                browserinfo = new string[CountMembers];
                 while (myReader2.Read())
                 {
                     browserinfo[X] = myReader2["Username"].ToString().Trim();
@@ -641,7 +641,7 @@ namespace EzConnection
                 }
                 myReader2.Close();
                 myConnection.Close();
-                lblBrowseResults.Text = CountMessages + " People Found in Results.";
+                lblBrowseResults.Text = CountMembers + " People Found in Results.";
                 GetinfoForBrowsing(browserinfo[0]);
                 // Setting Display to 0 and then adding one leaves it at 1, the index after the
                 // member just shown, whatever value an earlier search left.
@@ -676,13 +676,13 @@ namespace EzConnection
                 SqlCommand myComand = new SqlCommand(myAdapterQuery, myConnection);
                 myComand.Parameters.AddWithValue("@State", cmbobrowse.Text);
                 SqlDataReader myReader1 = myComand.ExecuteReader();
-                int CountMessages = 0;
+                int CountMembers = 0;
                 while (myReader1.Read())
                 {
-                    CountMessages += 1;
+                    CountMembers += 1;
                 }
                 myReader1.Close();
-                if (CountMessages == 0)
+                if (CountMembers == 0)
                 {
                     myConnection.Close();
                     MessageBox.Show(this, "We could not find anyone. Please take a second and help us grow by inviting people to EZconnection dating app, and enter to win $1,000", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -694,7 +694,7 @@ namespace EzConnection
                 }
                 SqlDataReader myReader2 = myComand.ExecuteReader();
                 int X = 0;
-                browserinfo = new string[CountMessages];
+                browserinfo = new string[CountMembers];
                 while (myReader2.Read())
                 {
                     browserinfo[X] = myReader2["Username"].ToString().Trim();
@@ -702,7 +702,7 @@ namespace EzConnection
                 }
                 myReader2.Close();
                 myConnection.Close();
-                lblBrowseResults.Text = CountMessages + " People Found in Results.";
+                lblBrowseResults.Text = CountMembers + " People Found in Results.";
                 GetinfoForBrowsing(browserinfo[0]);
                 Display = 0;
                 Display += 1;
@@ -734,13 +734,13 @@ namespace EzConnection
                 SqlCommand myComand = new SqlCommand(myAdapterQuery, myConnection);
                 myComand.Parameters.AddWithValue("@State", cmbobrowse.Text);
                 SqlDataReader myReader1 = myComand.ExecuteReader();
-                int CountMessages = 0;
+                int CountMembers = 0;
                 while (myReader1.Read())
                 {
-                    CountMessages += 1;
+                    CountMembers += 1;
                 }
                 myReader1.Close();
-                if (CountMessages == 0)
+                if (CountMembers == 0)
                 {
                     myConnection.Close();
                     MessageBox.Show(this, "We could not find anyone. Please take a second and help us grow by inviting people to EZconnection dating app, and enter to win $1,000", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -752,7 +752,7 @@ namespace EzConnection
                 }
                 SqlDataReader myReader2 = myComand.ExecuteReader();
                 int X = 0;
-                browserinfo = new string[CountMessages];
+                browserinfo = new string[CountMembers];
                 while (myReader2.Read())
                 {
                     browserinfo[X] = myReader2["Username"].ToString().Trim();
@@ -760,7 +760,7 @@ namespace EzConnection
                 }
                 myReader2.Close();
                 myConnection.Close();
-                lblBrowseResults.Text = CountMessages + " People Found in Results.";
+                lblBrowseResults.Text = CountMembers + " People Found in Results.";
                 GetinfoForBrowsing(browserinfo[0]);
                 Display = 0;
                 Display += 1;
@@ -791,13 +791,13 @@ namespace EzConnection
                 SqlCommand myComand = new SqlCommand(myAdapterQuery, myConnection);
                 myComand.Parameters.AddWithValue("@State", cmbobrowse.Text);
                 SqlDataReader myReader1 = myComand.ExecuteReader();
-                int CountMessages = 0;
+                int CountMembers = 0;
                 while (myReader1.Read())
                 {
-                    CountMessages += 1;
+                    CountMembers += 1;
                 }
                 myReader1.Close();
-                if (CountMessages == 0)
+                if (CountMembers == 0)
                 {
                     myConnection.Close();
                     MessageBox.Show(this, "We could not find anyone. Please take a second and help us grow by inviting people to EZconnection dating app, and enter to win $1,000", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -809,7 +809,7 @@ namespace EzConnection
                 }
                 SqlDataReader myReader2 = myComand.ExecuteReader();
                 int X = 0;
-                browserinfo = new string[CountMessages];
+                browserinfo = new string[CountMembers];
                 while (myReader2.Read())
                 {
                     browserinfo[X] = myReader2["Username"].ToString().Trim();
@@ -817,7 +817,7 @@ namespace EzConnection
                 }
                 myReader2.Close();
                 myConnection.Close();
-                lblBrowseResults.Text = CountMessages + " People Found in Results.";
+                lblBrowseResults.Text = CountMembers + " People Found in Results.";
                 GetinfoForBrowsing(browserinfo[0]);
                 Display = 0;
                 Display += 1;
@@ -848,13 +848,13 @@ namespace EzConnection
                 SqlCommand myComand = new SqlCommand(myAdapterQuery, myConnection);
                 myComand.Parameters.AddWithValue("@State", cmbobrowse.Text);
                 SqlDataReader myReader1 = myComand.ExecuteReader();
-                int CountMessages = 0;
+                int CountMembers = 0;
                 while (myReader1.Read())
                 {
-                    CountMessages += 1;
+                    CountMembers += 1;
                 }
                 myReader1.Close();
-                if (CountMessages == 0)
+                if (CountMembers == 0)
                 {
                     myConnection.Close();
                     MessageBox.Show(this, "We could not find anyone. Please take a second and help us grow by inviting people to EZconnection dating app, and enter to win $1,000", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -866,7 +866,7 @@ namespace EzConnection
                 }
                 SqlDataReader myReader2 = myComand.ExecuteReader();
                 int X = 0;
-                browserinfo = new string[CountMessages];
+                browserinfo = new string[CountMembers];
                 while (myReader2.Read())
                 {
                     browserinfo[X] = myReader2["Username"].ToString().Trim();
@@ -874,7 +874,7 @@ namespace EzConnection
                 }
                 myReader2.Close();
                 myConnection.Close();
-                lblBrowseResults.Text = CountMessages + " People Found in Results.";
+                lblBrowseResults.Text = CountMembers + " People Found in Results.";
                 GetinfoForBrowsing(browserinfo[0]);
                 Display = 0;
                 Display += 1;
@@ -906,13 +906,13 @@ namespace EzConnection
                 SqlCommand myComand = new SqlCommand(myAdapterQuery, myConnection);
                 myComand.Parameters.AddWithValue("@State", cmbobrowse.Text);
                 SqlDataReader myReader1 = myComand.ExecuteReader();
-                int CountMessages = 0;
+                int CountMembers = 0;
                 while (myReader1.Read())
                 {
-                    CountMessages += 1;
+                    CountMembers += 1;
                 }
                 myReader1.Close();
-                if (CountMessages == 0)
+                if (CountMembers == 0)
                 {
                     myConnection.Close();
                     MessageBox.Show(this, "We could not find anyone. Please take a second and help us grow by inviting people to EZconnection dating app, and enter to win $1,000", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -924,7 +924,7 @@ namespace EzConnection
                 }
                 SqlDataReader myReader2 = myComand.ExecuteReader();
                 int X = 0;
-                browserinfo = new string[CountMessages];
+                browserinfo = new string[CountMembers];
                 while (myReader2.Read())
                 {
                     browserinfo[X] = myReader2["Username"].ToString().Trim();
@@ -932,7 +932,7 @@ namespace EzConnection
                 }
                 myReader2.Close();
                 myConnection.Close();
-                lblBrowseResults.Text = CountMessages + " People Found in Results.";
+                lblBrowseResults.Text = CountMembers + " People Found in Results.";
                 GetinfoForBrowsing(browserinfo[0]);
                 Display = 0;
                 Display += 1;

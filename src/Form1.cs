@@ -58,8 +58,8 @@ namespace EzConnection
                         SqlConnection Connect = new SqlConnection(ConnectionString);
                         Connect.Open();
 
-                        string SQLinsert = "UPDATE " + TableName(MainUsername) + " Set Online = 0 Where Username=@Username";
-                        SqlCommand Add = new SqlCommand(SQLinsert, Connect);
+                        string SQLupdate = "UPDATE " + TableName(MainUsername) + " Set Online = 0 Where Username=@Username";
+                        SqlCommand Add = new SqlCommand(SQLupdate, Connect);
                         Add.Parameters.AddWithValue("@Username", MainUsername);
                         Add.ExecuteNonQuery();
                         Connect.Close();
@@ -67,8 +67,8 @@ namespace EzConnection
                         SqlConnection Connect2 = new SqlConnection(ConnectionString);
                         Connect2.Open();
 
-                        string SQLinsert2 = "UPDATE MainUserData Set Online = 0 Where Username=@Username";
-                        SqlCommand Add2 = new SqlCommand(SQLinsert2, Connect2);
+                        string SQLupdate2 = "UPDATE MainUserData Set Online = 0 Where Username=@Username";
+                        SqlCommand Add2 = new SqlCommand(SQLupdate2, Connect2);
                         Add2.Parameters.AddWithValue("@Username", MainUsername);
                         Add2.ExecuteNonQuery();
                         Connect2.Close();
@@ -88,7 +88,7 @@ namespace EzConnection
         {
            
                 SqlConnection Connect = new SqlConnection(ConnectionString);
-                String SQlINSERT = "SELECT Version FROM Versions WHERE Title='EZconnection'";
+                String SQLselect = "SELECT Version FROM Versions WHERE Title='EZconnection'";
                 try
                 {
                     Connect.Open(); // Open connection to the online database
@@ -99,7 +99,7 @@ namespace EzConnection
                     return;
                 }
 
-                SqlCommand Add = new SqlCommand(SQlINSERT, Connect); // Put command and adapter together
+                SqlCommand Add = new SqlCommand(SQLselect, Connect); // Put command and adapter together
                 SqlDataReader Read = Add.ExecuteReader();
                 string CurrentVersion = null;
                 while (Read.Read())
@@ -139,7 +139,7 @@ namespace EzConnection
                
                 // Connect to database and get important data
                 SqlConnection Connect5 = new SqlConnection(ConnectionString);
-                String SQlINSERT2 = "SELECT Username,State,Age FROM MainUserData";
+                String SQLselect2 = "SELECT Username,State,Age FROM MainUserData";
                 try
                 {
                     Connect5.Open(); // Open connection to the online database
@@ -151,7 +151,7 @@ namespace EzConnection
                     return;
                 }
 
-                SqlCommand Add5 = new SqlCommand(SQlINSERT2, Connect5); // Put command and adapter together
+                SqlCommand Add5 = new SqlCommand(SQLselect2, Connect5); // Put command and adapter together
                 SqlDataReader Read5 = Add5.ExecuteReader();
                 while (Read5.Read())
                 {
@@ -221,9 +221,9 @@ namespace EzConnection
            try
             {
                 Connect2.Open();
-                SqlCommand querySaveStaff = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(MainUsername) + " WHERE Username = @Username", Connect2);
-                querySaveStaff.Parameters.AddWithValue("@Username", MainUsername);
-                SqlDataAdapter sda = new SqlDataAdapter(querySaveStaff);
+                SqlCommand queryPictures = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(MainUsername) + " WHERE Username = @Username", Connect2);
+                queryPictures.Parameters.AddWithValue("@Username", MainUsername);
+                SqlDataAdapter sda = new SqlDataAdapter(queryPictures);
                 DataSet ds = new DataSet();
                 sda.Fill(ds, MainUsername);
                 int len = ds.Tables[MainUsername].Rows.Count;
@@ -662,9 +662,9 @@ namespace EzConnection
              try
              {
                  Connect2.Open();
-                 SqlCommand querySaveStaff = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(Username) + " WHERE Username = @Username", Connect2);
-                 querySaveStaff.Parameters.AddWithValue("@Username", Username);
-                 SqlDataAdapter sda = new SqlDataAdapter(querySaveStaff);
+                 SqlCommand queryPictures = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(Username) + " WHERE Username = @Username", Connect2);
+                 queryPictures.Parameters.AddWithValue("@Username", Username);
+                 SqlDataAdapter sda = new SqlDataAdapter(queryPictures);
                  DataSet ds = new DataSet();
                  sda.Fill(ds, Username);
                  int len = ds.Tables[Username].Rows.Count;
@@ -693,9 +693,9 @@ namespace EzConnection
              try
              {
                  Connect2.Open();
-                 SqlCommand querySaveStaff = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(Username) + " WHERE Username = @Username", Connect2);
-                 querySaveStaff.Parameters.AddWithValue("@Username", Username);
-                 SqlDataAdapter sda = new SqlDataAdapter(querySaveStaff);
+                 SqlCommand queryPictures = new SqlCommand("SELECT MainPicture,Picture2,Picture3,Picture4 FROM " + TableName(Username) + " WHERE Username = @Username", Connect2);
+                 queryPictures.Parameters.AddWithValue("@Username", Username);
+                 SqlDataAdapter sda = new SqlDataAdapter(queryPictures);
                  DataSet ds = new DataSet();
                  sda.Fill(ds, Username);
                  int len = ds.Tables[Username].Rows.Count;
@@ -730,9 +730,9 @@ namespace EzConnection
              searchpic.Image = null;
 
              SqlConnection Connect = new SqlConnection(ConnectionString);
-             string SQlINSERT = "SELECT * FROM " + TableName(Username) + " Where Username=@Username";
+             string SQLselect = "SELECT * FROM " + TableName(Username) + " Where Username=@Username";
              Connect.Open(); // Open connection to the online database
-             SqlCommand Add = new SqlCommand(SQlINSERT, Connect); // Put command and adapter together
+             SqlCommand Add = new SqlCommand(SQLselect, Connect); // Put command and adapter together
              Add.Parameters.AddWithValue("@Username", Username);
              SqlDataReader Read = Add.ExecuteReader();
              // If check is not equals to nothing that means the search was sucessful and that user exisits
@@ -766,7 +766,7 @@ namespace EzConnection
          {
              string Found = null;
              SqlConnection Connect = new SqlConnection(ConnectionString);
-             string SQlINSERT = "SELECT * FROM MainUserData Where " + Column + "=@Value";
+             string SQLselect = "SELECT * FROM MainUserData Where " + Column + "=@Value";
              try
              {
                  Connect.Open();
@@ -776,7 +776,7 @@ namespace EzConnection
                  ErrorMessage("Connection Error");
                  return Found;
              }
-             SqlCommand Add = new SqlCommand(SQlINSERT, Connect);
+             SqlCommand Add = new SqlCommand(SQLselect, Connect);
              Add.Parameters.AddWithValue("@Value", Value);
              SqlDataReader Read = Add.ExecuteReader();
 
@@ -801,9 +801,9 @@ namespace EzConnection
              try
              {
                  SqlConnection Connect2 = new SqlConnection(ConnectionString);
-                 string SQlINSERT2 = "SELECT * FROM " + TableName(MainUsername) + " Where FriendList=@Friend";
+                 string SQLselect2 = "SELECT * FROM " + TableName(MainUsername) + " Where FriendList=@Friend";
                  Connect2.Open(); // Open connection to the online database
-                 SqlCommand Add2 = new SqlCommand(SQlINSERT2, Connect2); // Put command and adapter together
+                 SqlCommand Add2 = new SqlCommand(SQLselect2, Connect2); // Put command and adapter together
                  Add2.Parameters.AddWithValue("@Friend", lblsearchusername.Text);
                  SqlDataReader Read2 = Add2.ExecuteReader();
                  int check = 0;
@@ -829,8 +829,8 @@ namespace EzConnection
              {
                  SqlConnection Connect = new SqlConnection(ConnectionString);
                  Connect.Open();
-                 string SQlINSERT = "INSERT INTO " + TableName(MainUsername) + "(FriendList)Values (@Friend)";
-                 SqlCommand Add = new SqlCommand(SQlINSERT, Connect);
+                 string SQLinsert = "INSERT INTO " + TableName(MainUsername) + "(FriendList)Values (@Friend)";
+                 SqlCommand Add = new SqlCommand(SQLinsert, Connect);
                  Add.Parameters.AddWithValue("@Friend", lblsearchusername.Text);
                  Add.ExecuteNonQuery();
                  Connect.Close();

@@ -321,14 +321,14 @@ namespace EzConnection
 
                 string file = @"C:\Program Files\EZconnection\Files\Add-icon.jpg";
                 FileStream imageFile1 = new FileStream(file, FileMode.Open, FileAccess.Read);
-                byte[] imagedate = new byte[imageFile1.Length];
-                imageFile1.Read(imagedate, 0, imagedate.Length);
+                byte[] imageData = new byte[imageFile1.Length];
+                imageFile1.Read(imageData, 0, imageData.Length);
                 imageFile1.Close();
 
-                SqlParameter MainPictureParameter = new SqlParameter("@MainPicture", SqlDbType.VarBinary, imagedate.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imagedate); ;
-                SqlParameter Picture2Parameter = new SqlParameter("@Picture2", SqlDbType.VarBinary, imagedate.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imagedate); ;
-                SqlParameter Picture3Parameter = new SqlParameter("@Picture3", SqlDbType.VarBinary, imagedate.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imagedate); ;
-                SqlParameter Picture4Parameter = new SqlParameter("@Picture4", SqlDbType.VarBinary, imagedate.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imagedate); ;
+                SqlParameter MainPictureParameter = new SqlParameter("@MainPicture", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData); ;
+                SqlParameter Picture2Parameter = new SqlParameter("@Picture2", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData); ;
+                SqlParameter Picture3Parameter = new SqlParameter("@Picture3", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData); ;
+                SqlParameter Picture4Parameter = new SqlParameter("@Picture4", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData); ;
 
                 SqlCommand photoIntoTableCmd = new SqlCommand(insertUserTable, insertMainDataConnect);
                 AddProfileParameters(photoIntoTableCmd);
