@@ -283,10 +283,9 @@ namespace EzConnection
                 int intCntr = myDataSet.Tables[nickname].Rows.Count;
                 if (intCntr > 0 && !myDataSet.Tables[nickname].Rows[intCntr - 1].IsNull("MainPicture"))
                 {
-                    byte[] MyData = new byte[0];
                     // The last row of the result supplies the picture. With no row or no picture,
                     // pictureMessage stays empty.
-                    MyData = (byte[])myDataSet.Tables[nickname].Rows[intCntr - 1]["MainPicture"];
+                    byte[] MyData = (byte[])myDataSet.Tables[nickname].Rows[intCntr - 1]["MainPicture"];
                     // The stream is not disposed because Image.FromStream needs its stream to stay
                     // open for as long as the image is used.
                     MemoryStream stream = new MemoryStream(MyData);
@@ -518,8 +517,7 @@ namespace EzConnection
                 // With no row or no picture, picturebrowser stays empty.
                 if (intCntr > 0 && !myDataSet.Tables[username].Rows[intCntr - 1].IsNull("MainPicture"))
                 {
-                    byte[] MyData = new byte[0];
-                    MyData = (byte[])myDataSet.Tables[username].Rows[intCntr - 1]["MainPicture"];
+                    byte[] MyData = (byte[])myDataSet.Tables[username].Rows[intCntr - 1]["MainPicture"];
                     MemoryStream stream = new MemoryStream(MyData);
                     picturebrowser.Image = Image.FromStream(stream);
                 }

@@ -111,9 +111,7 @@ namespace EzConnection
 
                 if (CurrentVersion != Version)
                 {
-                    string Yes = MessageBox.Show(this, "A Free Update is avalible for download! Would you like to download now?", Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question).ToString();
-
-                    if (Yes == DialogResult.Yes.ToString())
+                    if (MessageBox.Show(this, "A Free Update is avalible for download! Would you like to download now?", Title, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         System.Diagnostics.Process.Start("www.appsite.example");
                         this.Close(); //Close the program
@@ -216,7 +214,6 @@ namespace EzConnection
        
         public void GetPictures()
         {
-            SqlConnection Connect = new SqlConnection(ConnectionString);
             SqlConnection Connect2 = new SqlConnection(ConnectionString);
            try
             {
@@ -352,14 +349,13 @@ namespace EzConnection
             else
             {
                 pictureBox1.ImageLocation = buploadpic.FileName;
-                string cseHostedFilename = buploadpic.FileName;
                 SqlConnection con = new SqlConnection(ConnectionString);
                 try
                 {
                     string strQuery = "UPDATE " + TableName(MainUsername) + " SET MainPicture = @MainPicture WHERE Username=(@Username)";
 
 
-                    string filePath = cseHostedFilename;
+                    string filePath = buploadpic.FileName;
                     FileStream fs = new FileStream(filePath, System.IO.FileMode.Open, FileAccess.Read);
                     Byte[] blob = new Byte[fs.Length];
                     fs.Read(blob, 0, blob.Length);
@@ -400,13 +396,12 @@ namespace EzConnection
             else
             {
                 pictureBox2.ImageLocation = buploadpic.FileName;
-                string cseHostedFilename = buploadpic.FileName;
                 SqlConnection con = new SqlConnection(ConnectionString);
                 try
                 {
                     string strQuery = "UPDATE " + TableName(MainUsername) + " SET Picture2 = @Picture2 WHERE Username=(@Username)";
 
-                    string filePath = cseHostedFilename;
+                    string filePath = buploadpic.FileName;
                     FileStream fs = new FileStream(filePath, System.IO.FileMode.Open, FileAccess.Read);
                     Byte[] blob = new Byte[fs.Length];
                     fs.Read(blob, 0, blob.Length);
@@ -447,13 +442,12 @@ namespace EzConnection
             else
             {
                 pictureBox3.ImageLocation = buploadpic.FileName;
-                string cseHostedFilename = buploadpic.FileName;
                 SqlConnection con = new SqlConnection(ConnectionString);
                 try
                 {
                     string strQuery = "UPDATE " + TableName(MainUsername) + " SET Picture3 = @Picture3 WHERE Username=(@Username)";
 
-                    string filePath = cseHostedFilename;
+                    string filePath = buploadpic.FileName;
                     FileStream fs = new FileStream(filePath, System.IO.FileMode.Open, FileAccess.Read);
                     Byte[] blob = new Byte[fs.Length];
                     fs.Read(blob, 0, blob.Length);
@@ -494,13 +488,12 @@ namespace EzConnection
             else
             {
                 Picture4.ImageLocation = buploadpic.FileName;
-                string cseHostedFilename = buploadpic.FileName;
                 SqlConnection con = new SqlConnection(ConnectionString);
                 try
                 {
                     string strQuery = "UPDATE " + TableName(MainUsername) + " SET Picture4 = @Picture4 WHERE Username=(@Username)";
 
-                    string filePath = cseHostedFilename;
+                    string filePath = buploadpic.FileName;
                     FileStream fs = new FileStream(filePath, System.IO.FileMode.Open, FileAccess.Read);
                     Byte[] blob = new Byte[fs.Length];
                     fs.Read(blob, 0, blob.Length);
@@ -657,7 +650,6 @@ namespace EzConnection
          public void getMainPiconly(string Username)
          {
              // Go into the database and get users pictures
-             SqlConnection Connect = new SqlConnection(ConnectionString);
              SqlConnection Connect2 = new SqlConnection(ConnectionString);
              try
              {
@@ -670,8 +662,7 @@ namespace EzConnection
                  int len = ds.Tables[Username].Rows.Count;
                  if (len > 0 && !ds.Tables[Username].Rows[len - 1].IsNull("MainPicture"))
                  {
-                     byte[] MyDataPicture1 = new byte[0];
-                     MyDataPicture1 = (byte[])ds.Tables[Username].Rows[len - 1]["MainPicture"];
+                     byte[] MyDataPicture1 = (byte[])ds.Tables[Username].Rows[len - 1]["MainPicture"];
                      MemoryStream Pic1 = new MemoryStream(MyDataPicture1);
 
                      searchpic.Image = Image.FromStream(Pic1);
@@ -688,7 +679,6 @@ namespace EzConnection
          public void getMainPiconlyfornew(string Username)
          {
              // Go into the database and get users pictures
-             SqlConnection Connect = new SqlConnection(ConnectionString);
              SqlConnection Connect2 = new SqlConnection(ConnectionString);
              try
              {
@@ -701,8 +691,7 @@ namespace EzConnection
                  int len = ds.Tables[Username].Rows.Count;
                  if (len > 0 && !ds.Tables[Username].Rows[len - 1].IsNull("MainPicture"))
                  {
-                     byte[] MyDataPicture1 = new byte[0];
-                     MyDataPicture1 = (byte[])ds.Tables[Username].Rows[len - 1]["MainPicture"];
+                     byte[] MyDataPicture1 = (byte[])ds.Tables[Username].Rows[len - 1]["MainPicture"];
                      MemoryStream Pic1 = new MemoryStream(MyDataPicture1);
 
                      newmemberpic.Image = Image.FromStream(Pic1);

@@ -325,10 +325,10 @@ namespace EzConnection
                 imageFile1.Read(imageData, 0, imageData.Length);
                 imageFile1.Close();
 
-                SqlParameter MainPictureParameter = new SqlParameter("@MainPicture", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData); ;
-                SqlParameter Picture2Parameter = new SqlParameter("@Picture2", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData); ;
-                SqlParameter Picture3Parameter = new SqlParameter("@Picture3", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData); ;
-                SqlParameter Picture4Parameter = new SqlParameter("@Picture4", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData); ;
+                SqlParameter MainPictureParameter = new SqlParameter("@MainPicture", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData);
+                SqlParameter Picture2Parameter = new SqlParameter("@Picture2", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData);
+                SqlParameter Picture3Parameter = new SqlParameter("@Picture3", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData);
+                SqlParameter Picture4Parameter = new SqlParameter("@Picture4", SqlDbType.VarBinary, imageData.Length, ParameterDirection.Input, false, 0, 0, null, DataRowVersion.Current, imageData);
 
                 SqlCommand photoIntoTableCmd = new SqlCommand(insertUserTable, insertMainDataConnect);
                 AddProfileParameters(photoIntoTableCmd);

@@ -25,7 +25,7 @@ namespace EzConnection
                 
                 
             }
-            catch (Exception ex)
+            catch
             {
 
                 MessageBox.Show(this, "We could not start up program. Please go to C:\\Program Files\\EZconnection\\EZconnection.exe to start", "EZconnection", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
