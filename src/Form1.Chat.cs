@@ -569,7 +569,7 @@ namespace EzConnection
             }
             catch
             {
-                MessageBox.Show(this, "Error sending Email,Your firewall or anti-virus could be preventing this. Please send email to support@mail.example manually", "EZconnection", System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(this, "Error sending Email,Your firewall or anti-virus could be preventing this. Please send email to support@mail.example manually", Title, System.Windows.Forms.MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }

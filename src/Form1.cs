@@ -368,7 +368,7 @@ namespace EzConnection
                     cmd.Parameters.AddWithValue("@Username", MainUsername);
                     cmd.ExecuteNonQuery();
                     con.Close();
-                    MessageBox.Show(this, "Update Complete!", "EZconnection", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, "Update Complete!", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     
                 }
 
@@ -414,7 +414,7 @@ namespace EzConnection
                     cmd.Parameters.AddWithValue("@Username", MainUsername);
                     cmd.ExecuteNonQuery();
                     con.Close();
-                    MessageBox.Show(this, "Update Complete!", "EZconnection", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, "Update Complete!", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
 
@@ -460,7 +460,7 @@ namespace EzConnection
                     cmd.Parameters.AddWithValue("@Username", MainUsername);
                     cmd.ExecuteNonQuery();
                     con.Close();
-                    MessageBox.Show(this, "Update Complete!", "EZconnection", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, "Update Complete!", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
 
@@ -506,7 +506,7 @@ namespace EzConnection
                     cmd.Parameters.AddWithValue("@Username", MainUsername);
                     cmd.ExecuteNonQuery();
                     con.Close();
-                    MessageBox.Show(this, "Update Complete!", "EZconnection", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show(this, "Update Complete!", Title, MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                 }
 
